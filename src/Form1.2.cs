@@ -6,8 +6,6 @@ using FTD2XX_NET;     //外部関数使用宣言
 using System.Resources;
 using PCL6115_EV2.Properties;
 
-using MANAGER;
-
 using System.Resources;
 
 namespace PCL6115_EV2

@@ -637,14 +637,5 @@ namespace PCL6115_EV2
                 hCnt.Activate();
             }
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

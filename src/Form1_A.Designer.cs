@@ -365,7 +365,7 @@ namespace PCL6115_EV2
 						{
 							num2 = lng;
 						}
-						toolStripMenuItem2.DropDownItems[i].Text = this.ALng_str[num2, i];
+						toolStripMenuItem2.DropDownItems[i].Text = Form1.ALng_str[num2, i];
 					}
 				}
 				this.versionVToolStripMenuItem.Text = this.menu_str[lng, num++];
