@@ -25,12 +25,11 @@ namespace PCL6115_EV2.Tests
             Folder = Path.Combine(Path.GetTempPath(), "pcl6115_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             string bin = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
-            foreach (string f in Directory.GetFiles(bin, "*.ini"))
-            {
-                File.Copy(f, Path.Combine(Folder, Path.GetFileName(f)));
-            }
+            File.Copy(Path.Combine(bin, "menu_text.ini"), Path.Combine(Folder, "menu_text.ini"));
             if (prepare != null) prepare(Folder);
             Directory.SetCurrentDirectory(Folder);
+            // A new process starts with no language files counted.
+            typeof(Form1).GetField("LanguageCounts", Any).SetValue(null, 2);
             Form = new Form1();
             Form.Show();
             Pump();
