@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,6 +34,51 @@ namespace PCL6115_EV2.Tests
             Form = new Form1();
             Form.Show();
             Pump();
+        }
+
+        /// <summary>
+        /// Answers every message box that the program shows from now on, and keeps its text.
+        /// </summary>
+        public List<string> Answer(DialogResult result)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None)
+                    {
+                        texts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                        f.DialogResult = result;
+                    }
+                }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        /// <summary>Drags Tool Box row tool and drops it on separator row.</summary>
+        public void Drop(int tool, int separator)
+        {
+            Set("MousePT", tool);
+            Call("dg_cur_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call("FlowChart_CellMouseUp", null, CellEvent(1, separator, MouseButtons.Left));
+            Pump(250);
+        }
+
+        /// <summary>Clicks a block row (on its comment cell) and so opens its tab.</summary>
+        public void Select(int row, MouseButtons button = MouseButtons.Left)
+        {
+            var e = CellEvent(3, row, button);
+            Call("FlowChart_CellMouseDown", null, e);
+            Call("FlowChart_CellMouseClick", null, e);
+            Call("FlowChart_CellMouseUp", null, e);
+        }
+
+        public static DataGridViewCellMouseEventArgs CellEvent(int column, int row, MouseButtons button)
+        {
+            return new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(button, 1, 0, 0, 0));
         }
 
         public static void Pump(int ms = 50)
