@@ -29,8 +29,9 @@ namespace PCL6115_EV2.Tests
             File.Copy(Path.Combine(bin, "menu_text.ini"), Path.Combine(Folder, "menu_text.ini"));
             if (prepare != null) prepare(Folder);
             Directory.SetCurrentDirectory(Folder);
-            // A new process starts with no language files counted.
+            // A new process starts with no language files counted, and a new board.
             typeof(Form1).GetField("LanguageCounts", Any).SetValue(null, 2);
+            typeof(Form1).Assembly.GetType("PCL6115_EV2.clsFTDI").GetField("ftHandle").SetValue(null, new FTD2XX_NET.FTDI());
             Form = new Form1();
             Form.Show();
             Pump();
@@ -74,6 +75,36 @@ namespace PCL6115_EV2.Tests
             Call("FlowChart_CellMouseDown", null, e);
             Call("FlowChart_CellMouseClick", null, e);
             Call("FlowChart_CellMouseUp", null, e);
+        }
+
+        /// <summary>Runs action once, ms from now, from the message loop of a running handler.</summary>
+        public static void After(int ms, Action action)
+        {
+            var timer = new Timer { Interval = ms };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                action();
+            };
+            timer.Start();
+        }
+
+        public List<string> Messages()
+        {
+            var list = new List<string>();
+            foreach (ListViewItem item in Get<ListView>("lv_Message").Items)
+            {
+                list.Add(item.Text);
+            }
+            return list;
+        }
+
+        /// <summary>The board's counter, read through the program's own accessPCL.</summary>
+        public static int Counter()
+        {
+            uint value = 0;
+            new accessPCL().Read_REG(ref value, 0xE3);
+            return (int)value;
         }
 
         public static DataGridViewCellMouseEventArgs CellEvent(int column, int row, MouseButtons button)
