@@ -450,7 +450,7 @@ namespace PCL6115_EV2
                             break;
 
                         case 1:
-                            DrawText("Branch", 1, Brushes.Black, iml_flow, 1, 80, 255, PRDS);
+                            DrawText("Branch", 1, Brushes.Black, iml_flow, 1, 80, NumberOfRegTypes, PRDS);
                             break;
 
                         case 2:
@@ -458,11 +458,11 @@ namespace PCL6115_EV2
                             break;      
 
                         case 3:
-                            DrawText("WAIT 100ms", 0, Brushes.Black, iml_flow, 1, 64, 255, MarkerH);
+                            DrawText("WAIT 100ms", 0, Brushes.Black, iml_flow, 1, 64, NumberOfRegTypes, MarkerH);
                             break;
 
                         case 4:
-                            DrawText("Output pulse mode", 0, Brushes.Black, iml_flow, 1, 50, 255, FlowH);
+                            DrawText("Output pulse mode", 0, Brushes.Black, iml_flow, 1, 50, NumberOfRegTypes, FlowH);
                             break;
                     }
                     if (SelRow > 0)
@@ -529,7 +529,7 @@ namespace PCL6115_EV2
                                     break;
                                 case 1:     //picture(label)
                                     JumpTextDraw();
-                                    DrawText(LABEL_J[SelTag], 0, Brushes.Black, iml_jmp, 2, MAX_LNG, 255, PRDS);
+                                    DrawText(LABEL_J[SelTag], 0, Brushes.Black, iml_jmp, 2, MAX_LNG, NumberOfRegTypes, 100);
                                     break;
                                 case 2:
                                     WaitTextDraw();
@@ -547,7 +547,7 @@ namespace PCL6115_EV2
 
                             if (LABEL_S[TagWork] != "")
                             {
-                                DrawText(LABEL_S[TagWork], 1, Brushes.Black, iml_jmp, 0, 4, 255, 100);
+                                DrawText(LABEL_S[TagWork], 1, Brushes.Black, iml_jmp, 0, 4, NumberOfRegTypes, 100);
                             }
                             else
                             {
@@ -609,7 +609,8 @@ namespace PCL6115_EV2
             // Grid selection is cleared after every release, so the cell selection colour does not
             // hide the painted highlights.
             FlowChart.ClearSelection();
-            if (DragMode > 0)
+            // A release over a cell is left to FlowChart_CellMouseUp, which Mono raises after this.
+            if (DragMode > 0 && FlowChart.HitTest(e.X, e.Y).RowIndex < 0)
             {
                 DragMode = 0;
                 this.Cursor = Cursors.Default;
@@ -939,7 +940,7 @@ namespace PCL6115_EV2
         //--------- ラベル 文字 描写 -----------
         private void LabelTextDraw(string str)
         {
-            DrawText(str, 1, Brushes.Black, iml_jmp, 0, 4, 255, 100);
+            DrawText(str, 1, Brushes.Black, iml_jmp, 0, 4, NumberOfRegTypes, 100);
         }
 
         //-------------- ラベル ---------------
@@ -1238,7 +1239,7 @@ namespace PCL6115_EV2
                     picImageN = 1;
                     break;
             }
-            DrawText(str, 1, Brushes.Black, iml_flow, 1, a, 255, PRDS);
+            DrawText(str, 1, Brushes.Black, iml_flow, 1, a, NumberOfRegTypes, PRDS);
             // Unconditional branches draw the connector below the block with image 1, the red
             // connector set for new jumps. All other cases use image 0.
             FlowChart[1, RowIndexWork + 1].Value = iml_tate.Images[picImageN];
