@@ -202,8 +202,9 @@ namespace PCL6115_EV2 {
 
         // レジスタの表示
         private void DispRegs(int stag) {
-            // Writes to the log only when ModifyA is nonzero and ProFlag is set.
-            if (ModifyA == 0 || ProFlag == false)
+            // Writes to the log only when ModifyA is nonzero and ProFlag is clear, as it is after
+            // a user's edit (CulcRegs returns at once while ProFlag is set).
+            if (ModifyA == 0 || ProFlag)
                 return;
             lv_Message.Items.Add("-----------------------------------------------------");
             lv_Message.Items.Add("PRMV = 0x" + PCL_REG_D[stag, 0].ToString("X8") + "; PRFL = 0x" + PCL_REG_D[SelTag, 1].ToString("X4") + ";     PRFH = 0x" +

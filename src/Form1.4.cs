@@ -858,6 +858,7 @@ namespace PCL6115_EV2
 								VariableClear();				// 予備に変数クリアします。。
 								FlowChart_init();				// 予備にFlowChart初期化しますと。。
 								MessageBox.Show( mess_str[Lng,2], "Error" );
+								line = 0;
 								break;
 							}
 						}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PCL6115_EV2;
@@ -20,6 +21,7 @@ namespace PCL6115_EV2.Tests
         public readonly Form1 Form;
         public readonly string Folder;
         readonly string home = Directory.GetCurrentDirectory();
+        Timer answering;
 
         public Ui(Action<string> prepare = null)
         {
@@ -32,31 +34,61 @@ namespace PCL6115_EV2.Tests
             // A new process starts with no language files counted, and a new board.
             typeof(Form1).GetField("LanguageCounts", Any).SetValue(null, 2);
             typeof(Form1).Assembly.GetType("PCL6115_EV2.clsFTDI").GetField("ftHandle").SetValue(null, new FTD2XX_NET.FTDI());
+            // The pointer is kept off the window, so no real mouse event reaches the handlers.
+            Cursor.Position = System.Drawing.Point.Empty;
             Form = new Form1();
             Form.Show();
             Pump();
         }
 
         /// <summary>
-        /// Answers every message box that the program shows from now on, and keeps its text.
+        /// Answers every message box that the program shows from now on, and keeps its text; a
+        /// file dialog is accepted with the file name set on it beforehand.
         /// </summary>
         public List<string> Answer(DialogResult result)
         {
             var texts = new List<string>();
-            var timer = new Timer { Interval = 20 };
+            if (answering != null)
+            {
+                answering.Dispose();
+            }
+            var timer = answering = new Timer { Interval = 20 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
                 {
                     if (f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None)
                     {
                         texts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
                         f.DialogResult = result;
                     }
+                    else if (f.GetType().Name == "DialogForm" && f.Visible)
+                    {
+                        foreach (Control c in All(f))
+                        {
+                            if (c is Button && (c.Text == "Save" || c.Text == "Open"))
+                            {
+                                ((Button)c).PerformClick();
+                                break;
+                            }
+                        }
+                    }
                 }
             };
             timer.Start();
             return texts;
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                {
+                    yield return d;
+                }
+            }
         }
 
         /// <summary>Drags Tool Box row tool and drops it on separator row.</summary>
@@ -146,6 +178,10 @@ namespace PCL6115_EV2.Tests
             Set("ModifyF", 0);
             Form.Close();
             Form.Dispose();
+            if (answering != null)
+            {
+                answering.Dispose();
+            }
             Directory.SetCurrentDirectory(home);
         }
     }
