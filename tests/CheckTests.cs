@@ -6,12 +6,6 @@ namespace PCL6115_EV2.Tests
 {
     public class CheckTests
     {
-        static void Label(Ui ui, string text)
-        {
-            ui.Get<TextBox>("t_label").Text = text;
-            ui.Call("t_label_Leave", null, EventArgs.Empty);
-        }
-
         [Fact]
         public void Check_ListsEachKindOfErrorAndDoubleClickSelectsItsRow()
         {
@@ -20,7 +14,7 @@ namespace PCL6115_EV2.Tests
                 // A: REG; copy of A; branch with no target; B: branch to B; branch to Z; pattern, top speed 0.
                 ui.Drop(0, 1);
                 ui.Select(2);
-                Label(ui, "A");
+                ui.Label("A");
                 ui.Click("PopMenu_copy_Click");
                 ui.Select(3, MouseButtons.Right);
                 ui.Get<ContextMenuStrip>("contextMenuStrip1").Close();
@@ -28,7 +22,7 @@ namespace PCL6115_EV2.Tests
                 ui.Drop(1, 5);
                 ui.Drop(1, 7);
                 ui.Select(8);
-                Label(ui, "B");
+                ui.Label("B");
                 ui.Get<ComboBox>("c_jump_label").Text = "B";
                 ui.Drop(1, 9);
                 ui.Select(10);

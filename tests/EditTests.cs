@@ -60,11 +60,9 @@ namespace PCL6115_EV2.Tests
                 ui.Drop(0, 1);
                 ui.Drop(3, 3);
                 ui.Select(2);
-                ui.Get<TextBox>("t_label").Text = "A";
-                ui.Call("t_label_Leave", null, EventArgs.Empty);
+                ui.Label("A");
                 ui.Select(4);
-                ui.Get<TextBox>("t_label").Text = "A";
-                ui.Call("t_label_Leave", null, EventArgs.Empty);
+                ui.Label("A");
                 Assert.Equal("\" A \" は既に使われています。", ui.Get<Label>("l_LabelError").Text);
                 Assert.Equal("", ui.Get<TextBox>("t_label").Text);
                 Assert.Equal("", ui.Get<string[]>("LABEL_S")[Tag(ui, 4)]);

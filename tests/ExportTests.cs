@@ -53,8 +53,7 @@ namespace PCL6115_EV2.Tests
                     steps[i]();
                 }
                 ui.Select(2);
-                ui.Get<TextBox>("t_label").Text = "L1";
-                ui.Call("t_label_Leave", null, EventArgs.Empty);
+                ui.Label("L1");
 
                 ui.Click("csharpToolStripMenuItem_Click");
                 string file = Path.Combine(ui.Folder, "samplePCL6115EV2S.cs");

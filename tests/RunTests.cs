@@ -21,8 +21,7 @@ namespace PCL6115_EV2.Tests
             ui.Get<TextBox>("t_SubVal").Text = "3";
             ui.Select(4);
             ui.Get<TextBox>("t_PRMV").Text = "1000";
-            ui.Get<TextBox>("t_label").Text = "L1";
-            ui.Call("t_label_Leave", null, EventArgs.Empty);
+            ui.Label("L1");
             ui.Select(6);
             ui.Get<ComboBox>("cb_AddSub").SelectedIndex = 4;
             ui.Get<TextBox>("t_subv").Text = "1";
@@ -149,8 +148,7 @@ namespace PCL6115_EV2.Tests
                         ui.Get<TextBox>("t_RegNum").Text = new[] { 0, 0, 1, 0, 2, 3 }[i].ToString();
                         ui.Get<TextBox>("t_SubVal").Text = i == 0 ? "7" : "1";
                     }
-                    ui.Get<TextBox>("t_label").Text = labels[i];
-                    ui.Call("t_label_Leave", null, EventArgs.Empty);
+                    ui.Label(labels[i]);
                 }
                 ui.Click("bt_start_Click");
                 var reg = ui.Get<ushort[]>("REG");

@@ -139,6 +139,13 @@ namespace PCL6115_EV2.Tests
             return (int)value;
         }
 
+        /// <summary>Types a label for the selected block and leaves the box.</summary>
+        public void Label(string text)
+        {
+            Get<TextBox>("t_label").Text = text;
+            Call("t_label_Leave", null, EventArgs.Empty);
+        }
+
         public static DataGridViewCellMouseEventArgs CellEvent(int column, int row, MouseButtons button)
         {
             return new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(button, 1, 0, 0, 0));
