@@ -1167,6 +1167,7 @@ namespace PCL6115_EV2
 		private void clearDataCToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			DataClear();
+			if( ModifyF != 0 )	return;		// Cancel: the flow stays as it was
 
 			this.Text = "  Motion Patterns Builder  ( for PCL6115-EV )";
 			FlowChart.ClearSelection();
@@ -1176,6 +1177,7 @@ namespace PCL6115_EV2
 			p_tool.Visible = true;
 			t_label.Text = "";
 			t_comnt.Text = "";
+			ModifyF = 0;
 		}
 		private void csharpToolStripMenuItem_Click(object sender, EventArgs e)
 		{

@@ -568,6 +568,7 @@ namespace PCL6115_EV2
             NextTagNumber = 0;
             c_jump_label.Items.Clear();
             SelRow = -1;
+            MousePF = -1;
             RowIndexWork = 0;
         }
         //-----------------------------------------------------------------------
