@@ -564,6 +564,7 @@ namespace PCL6115_EV2
                             }
                             FlowChart[0, row2 + 2].Value = iml_jmp.Images[2];
                             FlowChart[2, row2 + 2].Value = iml_jmp.Images[2];
+                            FlowChart[3, RowIndexWork].Value = Comnt[TagWork];
 
                             ModifyF++;
                             ClearFlowChartCusor();
@@ -1082,11 +1083,9 @@ namespace PCL6115_EV2
         }
         private void cb_AddSub_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (SetFlag) return; // データセットでの変更ならラインを上書きしない
-
             // The command word is rebuilt from the combo index. The panel for the chosen operation
             // is then enabled: a constant, a second register, or an add/sub value.
-            COMM[SelTag, 0] = (ushort)(MAX_REG + cb_AddSub.SelectedIndex);
+            if (!SetFlag) COMM[SelTag, 0] = (ushort)(MAX_REG + cb_AddSub.SelectedIndex);
 
             if (cb_AddSub.SelectedIndex == 0)
             {
@@ -1118,7 +1117,7 @@ namespace PCL6115_EV2
                     }
                 }
             }
-            ChangeRegText();
+            if (!SetFlag) ChangeRegText(); // データセットでの変更ならラインを上書きしない
         }
 
 

@@ -856,6 +856,7 @@ namespace PCL6115_EV2 {
             }
             if (LABEL_S[SelTag] != "") {
                 DrawText(LABEL_S[SelTag], 1, Brushes.Black, iml_jmp, 0, 4, NumberOfRegTypes, 100);
+                if (CheckLabel(LABEL_S[SelTag]) < 0) InsLabel(LABEL_S[SelTag]); // a cut label goes back into the list
             } else {
                 FlowChart[0, RowIndexWork].Value = iml_jmp.Images[2]; //スタート＆ジャンプとかのポイントの表示
             }

@@ -49,6 +49,13 @@ namespace PCL6115_EV2.Tests
                 ui.Get<TextBox>("t_comnt").Text = "note";
                 Assert.Equal("note", ui.Get<DataGridView>("FlowChart")[3, 10].Value);
                 Assert.True(ui.Get<int>("ModifyF") > 0);
+
+                // A new "assign value" step above the "REG + constant" one: its own box is enabled.
+                ui.Drop(0, 1);
+                ui.Select(4);
+                ui.Select(2);
+                Assert.True(ui.Get<Panel>("p_sub").Enabled);
+                Assert.False(ui.Get<Panel>("p_cal").Enabled);
             }
         }
 
@@ -111,19 +118,27 @@ namespace PCL6115_EV2.Tests
                 Assert.Equal(768, Comm(ui, 2, 0));
 
                 ui.Select(2);
+                ui.Label("L1");
+                ui.Select(2, MouseButtons.Right);
+                ui.Get<ContextMenuStrip>("contextMenuStrip1").Close();
                 ui.Click("PopMenu_del_Click");
                 Assert.Equal(7, flow.Rows.Count);
+                Assert.Empty(ui.Get<ComboBox>("c_jump_label").Items);
                 ui.Select(5, MouseButtons.Right);
                 ui.Get<ContextMenuStrip>("contextMenuStrip1").Close();
                 ui.Click("PopMenu_past_Click");
                 Assert.Equal(300, Comm(ui, 6, 1));
+                Assert.Equal(new object[] { "L1" }, ui.Get<ComboBox>("c_jump_label").Items.Cast<object>());
 
                 // Press and hold the REG block (row 2), drop it two rows further down.
+                ui.Select(2);
+                ui.Get<TextBox>("t_comnt").Text = "r";
                 int reg = Tag(ui, 2);
                 ui.Call("FlowChart_CellMouseDown", null, Ui.CellEvent(1, 2, MouseButtons.Left));
                 Ui.Pump(700);
                 ui.Call("FlowChart_CellMouseUp", null, Ui.CellEvent(1, 5, MouseButtons.Left));
                 Assert.Equal(reg, Tag(ui, 4));
+                Assert.Equal("r", flow[3, 4].Value);
                 Assert.Equal(9, flow.Rows.Count);
             }
         }
