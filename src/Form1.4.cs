@@ -108,6 +108,9 @@ namespace PCL6115_EV2
 				//
 				else if( ToolSel[tag] == 1 ){
 							// JMP
+					if( COMM[tag,0] == 516 || COMM[tag,0] == 517 ){
+						UseReg[COMM[tag,1]] = true;		// REG比較の分岐
+					}
 					if( LABEL_J[tag] == "" ){
 						ErrorMess( i, mess_str[Lng, RENV2], ref fin_jmp, ref errorL );
 					}
@@ -231,8 +234,8 @@ namespace PCL6115_EV2
 
 			cnt = 0;
 			rcnt = 0;
-			// Counting stops at the first ToolSel of -1.
-			for( i = 0; ToolSel[i] != -1; i ++ ){
+			// Counting stops at the run order's end marker; TAGr gives each entry's tag.
+			for( i = 0; COMMr[i,0] != 65535; i ++ ){
 				cnt ++;
 				if( COMMr[i,0] == 0 ){
 					rcnt ++;
@@ -250,7 +253,7 @@ namespace PCL6115_EV2
 			writer.Write(rcnt);			// 終了データ
 			//===============
 			writer.Write("COMM");
-			for( i = 0; ToolSel[i] != -1; i ++ ){
+			for( i = 0; COMMr[i,0] != 65535; i ++ ){
 				for( j = 0; j < 4; j ++ ){
 					writer.Write(COMMr[i,j]);				// COMMAND
 					}
@@ -258,12 +261,12 @@ namespace PCL6115_EV2
 
 			//===============
 			writer.Write("REG");
-			for( i = 0; ToolSel[i] != -1; i ++ ){
+			for( i = 0; COMMr[i,0] != 65535; i ++ ){
 				// Register data is written only for entries whose command word is 0, so the REG
 				// block holds rcnt records of NumberOfRegTypes values each.
 				if( COMMr[i,0] == 0 ){
 					for( j = 0; j < NumberOfRegTypes; j ++ ){
-						writer.Write(PCL_REG_D[i,j]);	// PCL_REG_SET_D
+						writer.Write(PCL_REG_D[TAGr[i],j]);	// PCL_REG_SET_D
 					}
 				}
 			}
@@ -462,8 +465,9 @@ namespace PCL6115_EV2
 							}
 
 					// Redraws every block that shows the changed register. SelTag and RowIndexWork
-					// are borrowed for RegTextDraw and SelTag is restored afterwards.
+					// are borrowed for RegTextDraw and both are restored afterwards.
 					ope3 = SelTag;
+					ope2 = RowIndexWork;
 					for( lg = 0; COMMr[lg,0] != 65535; lg ++ ){
 						if( (COMMr[lg,0] & 0xff00) == MAX_REG && COMMr[lg,1] == COMMr[lcnt,1] ){
 							// Rebuilds the grid row from the step index on the assumption of two
@@ -474,6 +478,7 @@ namespace PCL6115_EV2
 						}
 					}
 					SelTag = ope3;
+					RowIndexWork = ope2;
 					break;
 				//
 				// _JUMP_関係

@@ -16,7 +16,7 @@ namespace PCL6115_EV2.Tests
             using (var ui = new Ui())
             {
                 // L1: REG0 = 3; REG1 + REG0; REG1 - REG0; REG0 + 2; REG0 - 1; then each branch kind
-                // to L1, a wait, a pattern step and each other-control choice.
+                // to L1 (IF REG9 == 4 among them), a wait, a pattern step and each other-control choice.
                 var steps = new Action[16];
                 for (int i = 0; i < 5; i++)
                 {
@@ -34,6 +34,8 @@ namespace PCL6115_EV2.Tests
                     steps[5 + i] = () =>
                     {
                         ui.Get<ComboBox>("cb_JumpSel").SelectedIndex = kind;
+                        // REG9 is compared by a branch alone and must still be declared.
+                        ui.Get<TextBox>("tb_CompReg").Text = kind == 4 ? "9" : "0";
                         ui.Get<TextBox>("tb_CompVal").Text = "4";
                         ui.Get<ComboBox>("c_jump_label").Text = "L1";
                     };

@@ -47,7 +47,41 @@ namespace PCL6115_EV2.Tests
                 Assert.True(File.Exists(Path.Combine(ui.Folder, "tmp.ecf")));
             }
         }
-    
+
+
+        [Fact]
+        public void Start_WritesTheCommandFileInRunOrderAndGoWorksAfterwards()
+        {
+            using (var ui = new Ui())
+            {
+                // The pattern is dropped first, a wait after it, then a REG step above both; the
+                // wait is deleted again.
+                ui.Drop(2, 1);
+                ui.Drop(3, 3);
+                ui.Drop(0, 1);
+                ui.Select(6);
+                ui.Click("PopMenu_del_Click");
+                ui.Select(4);
+                ui.Get<TextBox>("t_PRMV").Text = "1000";
+                ui.Click("bt_start_Click");
+                using (var file = new BinaryReader(File.OpenRead(Path.Combine(ui.Folder, "tmp.ecf"))))
+                {
+                    file.ReadString();
+                    Assert.Equal(new uint[] { 2, 1 }, new[] { file.ReadUInt32(), file.ReadUInt32() });
+                    Assert.Equal("COMM", file.ReadString());
+                    var words = Enumerable.Range(0, 8).Select(i => file.ReadUInt16()).ToArray();
+                    Assert.Equal(new ushort[] { 256, 0 }, new[] { words[0], words[4] });
+                    Assert.Equal("REG", file.ReadString());
+                    Assert.Equal(new uint[] { 1000, 400, 1500 }, new[] { file.ReadUInt32(), file.ReadUInt32(), file.ReadUInt32() });
+                }
+
+                var boxes = ui.Answer(DialogResult.OK);
+                ui.Click("b_go_Click");
+                Ui.Pump(400);
+                Assert.Empty(boxes);
+                Assert.Equal(2000, Ui.Counter());
+            }
+        }
 
         [Fact]
         public void StepMode_RunsOneStepPerStartAndStopEndsTheRun()
