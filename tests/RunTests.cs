@@ -48,7 +48,6 @@ namespace PCL6115_EV2.Tests
             }
         }
 
-
         [Fact]
         public void Start_WritesTheCommandFileInRunOrderAndGoWorksAfterwards()
         {
