@@ -63,6 +63,15 @@ namespace PCL6115_EV2 {
             BranchTextDraw(c_jump_label.Text);
         }
 
+        // Under Mono a pick from the list raises no TextChanged when that label was picked before,
+        // and Text can still hold the old text, so the picked item is taken here.
+        private void c_jump_label_SelectedIndexChanged(object sender, EventArgs e) {
+            if (c_jump_label.SelectedIndex < 0)
+                return;
+            c_jump_label.Text = c_jump_label.SelectedItem.ToString();
+            c_jump_label_TextChanged(sender, e);
+        }
+
         private void WaitTextDraw() {
             string str;
             int width;

@@ -1044,6 +1044,7 @@ namespace PCL6115_EV2
             this.c_jump_label.Size = new System.Drawing.Size(121, MAX_LNG);
             this.c_jump_label.TabIndex = 87;
             this.c_jump_label.TextChanged += new System.EventHandler(this.c_jump_label_TextChanged);
+            this.c_jump_label.SelectedIndexChanged += new System.EventHandler(this.c_jump_label_SelectedIndexChanged);
             // 
             // l_ToBrabch
             // 

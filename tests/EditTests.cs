@@ -78,6 +78,29 @@ namespace PCL6115_EV2.Tests
         }
 
         [Fact]
+        public void BranchTarget_PickedFromTheListForTwoBranches()
+        {
+            using (var ui = new Ui())
+            {
+                ui.Drop(0, 1);
+                ui.Drop(1, 3);
+                ui.Drop(1, 5);
+                ui.Select(2);
+                ui.Label("L1");
+                var target = ui.Get<ComboBox>("c_jump_label");
+                foreach (int row in new[] { 4, 6 })
+                {
+                    // A pick from the list, which under Mono moves the index without a TextChanged.
+                    ui.Select(row);
+                    target.SelectedIndex = -1;
+                    target.SelectedIndex = 0;
+                }
+                Assert.Equal(new[] { "L1", "L1" }, new[] { 4, 6 }.Select(r => ui.Get<string[]>("LABEL_J")[Tag(ui, r)]));
+                Assert.Equal("L1", target.Text);
+            }
+        }
+
+        [Fact]
         public void WheelMovesTheSelectionAndEscCancelsADrag()
         {
             using (var ui = new Ui())
