@@ -417,12 +417,14 @@ namespace PCL6115_EV2
 				//
 				case 0x0000:
 					// The wait ends only when TimerFlag is set to 0 by code outside this loop.
-					// SelTag is refreshed on each pass while it waits.
+					// SelTag is set to this step while it waits and restored afterwards.
+					ope3 = SelTag;
 					TimerFlag = RENV1;
 					while( TimerFlag != 0 ){
 						SelTag = Convert.ToInt32(FlowChart[0,ROWr[lcnt]].Tag);
 						System.Windows.Forms.Application.DoEvents();
 					}
+					SelTag = ope3;
 					break;
 
 				//

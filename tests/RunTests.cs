@@ -54,31 +54,36 @@ namespace PCL6115_EV2.Tests
             using (var ui = new Ui())
             {
                 // The pattern is dropped first, a wait after it, then a REG step above both; the
-                // wait is deleted again.
+                // wait is deleted again and a second pattern, run after the selected one, added.
                 ui.Drop(2, 1);
                 ui.Drop(3, 3);
                 ui.Drop(0, 1);
                 ui.Select(6);
                 ui.Click("PopMenu_del_Click");
+                ui.Drop(2, 5);
+                ui.Select(6);
+                ui.Get<TextBox>("t_PRMV").Text = "2000";
                 ui.Select(4);
                 ui.Get<TextBox>("t_PRMV").Text = "1000";
                 ui.Click("bt_start_Click");
                 using (var file = new BinaryReader(File.OpenRead(Path.Combine(ui.Folder, "tmp.ecf"))))
                 {
                     file.ReadString();
-                    Assert.Equal(new uint[] { 2, 1 }, new[] { file.ReadUInt32(), file.ReadUInt32() });
+                    Assert.Equal(new uint[] { 3, 2 }, new[] { file.ReadUInt32(), file.ReadUInt32() });
                     Assert.Equal("COMM", file.ReadString());
-                    var words = Enumerable.Range(0, 8).Select(i => file.ReadUInt16()).ToArray();
-                    Assert.Equal(new ushort[] { 256, 0 }, new[] { words[0], words[4] });
+                    var words = Enumerable.Range(0, 12).Select(i => file.ReadUInt16()).ToArray();
+                    Assert.Equal(new ushort[] { 256, 0, 0 }, new[] { words[0], words[4], words[8] });
                     Assert.Equal("REG", file.ReadString());
                     Assert.Equal(new uint[] { 1000, 400, 1500 }, new[] { file.ReadUInt32(), file.ReadUInt32(), file.ReadUInt32() });
                 }
 
+                // The open tab edits and moves the selected step, not the pattern that ran last.
                 var boxes = ui.Answer(DialogResult.OK);
+                ui.Get<TextBox>("t_PRMV").Text = "3000";
                 ui.Click("b_go_Click");
                 Ui.Pump(400);
                 Assert.Empty(boxes);
-                Assert.Equal(2000, Ui.Counter());
+                Assert.Equal(6000, Ui.Counter());
             }
         }
 
