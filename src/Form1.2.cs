@@ -172,8 +172,8 @@ namespace PCL6115_EV2
                     cb_Sel.SelectedIndex = (int)(COMM[tg, 0] & 0xFF);
                     t_time.Text = COMM[tg, 1].ToString();
 
-                    tb_MaskVal2.Text = COMM[tg, 1].ToString();
-                    tb_CompVal2.Text = COMM[tg, 2].ToString();
+                    tb_MaskVal2.Text = COMM[tg, 1].ToString("X");
+                    tb_CompVal2.Text = COMM[tg, 2].ToString("X");
                     break;
                 case 3:         // pattern creation
                     t_PRMV.Text = PCL_SET_D[tg, 0].ToString();
@@ -270,12 +270,10 @@ namespace PCL6115_EV2
             }
 
 
-            // Header clicks (RowIndex -1) leave ProFlag true and ModifyA 0. Edits stay suppressed
-            // until the next cell click.
-            if (e.RowIndex < 0) return;
-
             ProFlag = false;
             ModifyA = 1; //対象カーソル反応履歴スタート
+            // Header clicks (RowIndex -1) end here, with edits enabled again.
+            if (e.RowIndex < 0) return;
 
 
             //             ---------------------------------------------------------
@@ -878,7 +876,7 @@ namespace PCL6115_EV2
             // object then becomes the cell value.
             Graphics g = Graphics.FromImage(Tmen);
             g.DrawString(str, d_font, Pcolor, (float)X, (float)Y);
-            FlowChart[cell, RowIndexWork].Dispose();
+            (FlowChart[cell, RowIndexWork].Value as Image)?.Dispose();
             FlowChart[cell, RowIndexWork].Value = Tmen;
             g.Dispose();
         }
@@ -909,7 +907,7 @@ namespace PCL6115_EV2
             Graphics g = Graphics.FromImage(Tmen);
             g.DrawString(st1, d_font, Pcolor, (float)X, (float)Y1);
             g.DrawString(st2, d_font, Pcolor, (float)X, (float)Y2);
-            FlowChart[cell, RowIndexWork].Dispose();
+            (FlowChart[cell, RowIndexWork].Value as Image)?.Dispose();
             FlowChart[cell, RowIndexWork].Value = Tmen;
             g.Dispose();
         }
@@ -933,7 +931,7 @@ namespace PCL6115_EV2
             Graphics g = Graphics.FromImage(Tmen);
             g.DrawString(str, d_font, Pcolor, (float)X, (float)Y1);
             g.DrawString(str2, d_font, Pcolor, (float)X, (float)Y2);
-            FlowChart[cell, RowIndexWork].Dispose();
+            (FlowChart[cell, RowIndexWork].Value as Image)?.Dispose();
             FlowChart[cell, RowIndexWork].Value = Tmen;
             g.Dispose();
         }
@@ -1126,6 +1124,7 @@ namespace PCL6115_EV2
             if (SetFlag) return; // データセットでの変更ならラインを上書きしない
             if (ProFlag) return;
             if (t_SubVal.Text == "") t_SubVal.Text = "0";
+            if (System.Convert.ToInt32(t_SubVal.Text) > 65535) t_SubVal.Text = "65535";
             COMM[SelTag, 2] = (ushort)(System.Convert.ToInt32(t_SubVal.Text));
 
             // The three operand boxes mirror each other. ProFlag is raised so the mirrored writes
@@ -1140,6 +1139,7 @@ namespace PCL6115_EV2
         {
             if ((SetFlag) || (ProFlag)) return; // データセットでの変更ならラインを上書きしない
             if (t_subv.Text == "") t_subv.Text = "0";
+            if (System.Convert.ToInt32(t_subv.Text) > 65535) t_subv.Text = "65535";
             COMM[SelTag, 2] = (ushort)(System.Convert.ToInt32(t_subv.Text));
 
             ProFlag = true;

@@ -132,7 +132,7 @@ namespace PCL6115_EV2 {
             COMM[SelTag, 1] = (ushort)System.Convert.ToInt32(t_time.Text);
             ChangeWaitText();
             ProFlag = true;
-            tb_MaskVal2.Text = t_time.Text;
+            tb_MaskVal2.Text = COMM[SelTag, 1].ToString("X");
             ProFlag = false;
         }
 
@@ -293,7 +293,7 @@ namespace PCL6115_EV2 {
                     prmg = 0x003B;
                     prph = 20;
                 } else if (tPRFH < 819150) {// 819150未満 
-                    prmg = 0x0011;
+                    prmg = 0x0017;
                     prph = 50;
                 } else if (tPRFH < 1638300) {// 1638300未満 
                     prmg = 0x000B;
@@ -701,9 +701,7 @@ namespace PCL6115_EV2 {
 
         protected override void OnMouseWheel(MouseEventArgs e) {
             if (MouseFlag == 1 && SelRow > 0) {
-                ProFlag = true;
                 LabelErrorCheck();
-                ProFlag = false;
                 int MoveAmount;
                 // Each step takes two grid rows, a step row and a connector row, so the wheel
                 // moves by 2. Connector rows are tagged -1 and are skipped by the check below.
@@ -731,8 +729,8 @@ namespace PCL6115_EV2 {
             if (ProFlag) return;
             int ef = 0;
             l_LabelError.Visible = false;
-            // Compares the new label with the one the step had before. A duplicate name reverts
-            // the text box and sets ErrorType 21.
+            // Compares the new label with the one the step had before, which an accepted label
+            // then replaces. A duplicate name reverts the text box and sets ErrorType 21.
             if (label_work != t_label.Text) {
                 if (label_work == "") {
                     if (CheckLabel(t_label.Text) < 0) {
@@ -757,6 +755,7 @@ namespace PCL6115_EV2 {
                 ErrorType[SelTag] = 10 + 6 + 5;
             } else {
                 ErrorType[SelTag] = 0;
+                label_work = t_label.Text;
             }
         }
 

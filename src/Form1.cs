@@ -667,6 +667,7 @@ namespace PCL6115_EV2
             FlowChart[0, 0].Tag = -10;
             FlowChart[0, 1].Tag = -1;
             FlowChart[0, 2].Tag = -20;
+            g.Dispose();
         }
         //-----------------------------------------------------
         //

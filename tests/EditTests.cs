@@ -68,7 +68,12 @@ namespace PCL6115_EV2.Tests
                 ui.Drop(3, 3);
                 ui.Select(2);
                 ui.Label("A");
+                // Leaving the box a second time keeps the label.
+                ui.Call("t_label_Leave", null, EventArgs.Empty);
+                Assert.Equal("A", ui.Get<string[]>("LABEL_S")[Tag(ui, 2)]);
                 ui.Select(4);
+                // A click on a column header leaves the label box working.
+                ui.Call("FlowChart_CellMouseClick", null, Ui.CellEvent(1, -1, MouseButtons.Left));
                 ui.Label("A");
                 Assert.Equal("\" A \" は既に使われています。", ui.Get<Label>("l_LabelError").Text);
                 Assert.Equal("", ui.Get<TextBox>("t_label").Text);
@@ -108,10 +113,13 @@ namespace PCL6115_EV2.Tests
                 ui.Drop(0, 1);
                 ui.Drop(3, 3);
                 ui.Select(2);
+                ui.Get<TextBox>("t_label").Text = "L1";
                 ui.Call("FlowChart_MouseEnter", null, EventArgs.Empty);
                 ui.Call("OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
                 Assert.Equal(4, ui.Get<int>("SelRow"));
                 Assert.Equal(Tag(ui, 4), ui.Get<int>("SelTag"));
+                // The label typed before the wheel moved on is in the branch target list.
+                Assert.Equal(new object[] { "L1" }, ui.Get<ComboBox>("c_jump_label").Items.Cast<object>());
 
                 ui.Call("FlowChart_CellMouseDown", null, Ui.CellEvent(1, 2, MouseButtons.Left));
                 Ui.Pump(700);

@@ -35,6 +35,10 @@ namespace PCL6115_EV2.Tests
                 Assert.Equal(unchecked((uint)-2304), Registers(ui)[0]);
                 ui.Get<CheckBox>("ck_org").Checked = true;
                 Assert.False(ui.Get<TextBox>("t_PRMV").Visible);
+                // A top speed from 327660 to 819149 pps is divided by 50, so PRMG is 1200 / 50 - 1.
+                ui.Get<TextBox>("t_PRFH").Text = "400000";
+                Assert.Equal(23u, Registers(ui)[5]);
+                Assert.Equal("400000", ui.Get<Label>("l_PRFH").Text);
 
                 ui.Get<TextBox>("t_PRFH").Text = "0";
                 Assert.False(ui.Get<Button>("b_go").Enabled);
