@@ -39,8 +39,6 @@ namespace PCL6115_EV2
 			// and is skipped.
 			for( i = 2; i < FlowChart.RowCount; i ++ ){
 
-				errorF ++;
-
 				tag = Convert.ToInt32(FlowChart[0,i].Tag);
 				// A negative Tag marks a spacer row, and a negative ToolSel marks an empty slot;
 				// neither takes part in the check.
@@ -50,6 +48,8 @@ namespace PCL6115_EV2
 				if( ToolSel[tag] < 0 ){
 					continue;
 				}
+				// errorF counts the blocks so far, so it is this block's index in COMMr below.
+				errorF ++;
 
 				// Label登録
 
@@ -64,10 +64,8 @@ namespace PCL6115_EV2
 					}
 					if( j1 == 0 ){
 						LbelList[ lbel_num ] = LABEL_S[tag];
-						// Converts a grid row to a step index in the run table: row 2 gives 0, row
-						// 4 gives 1. This matches the COMMr index only while every block row
-						// before it counts.
-						LabelLine[ lbel_num ] = (i/2) - 1;
+						// The step index in the run table, which skips empty slots.
+						LabelLine[ lbel_num ] = errorF;
 						lbel_num ++;
 					}
 					else {
@@ -118,8 +116,8 @@ namespace PCL6115_EV2
 						ErrorMess( i, mess_str[Lng, RENV3], ref fin_jmp, ref errorL );
 					}
 					else {
-						// errorF is reused here as a found flag, so the row counter from the first
-						// pass is lost from this point on.
+						// errorF is reused here as a found flag, so the block counter from the
+						// first pass is lost from this point on.
 						errorF = -1;
 						for( j = 0; j < lbel_num; j ++ ){
 							if( LbelList[j] == LABEL_J[tag] ){
@@ -472,9 +470,8 @@ namespace PCL6115_EV2
 					ope2 = RowIndexWork;
 					for( lg = 0; COMMr[lg,0] != 65535; lg ++ ){
 						if( (COMMr[lg,0] & 0xff00) == MAX_REG && COMMr[lg,1] == COMMr[lcnt,1] ){
-							// Rebuilds the grid row from the step index on the assumption of two
-							// rows per block from row 2: step 0 gives row 2.
-							RowIndexWork = (lg+1)*2;
+							// ROWr gives the grid row of the step.
+							RowIndexWork = ROWr[lg];
 							SelTag = TAGr[lg];
 							RegTextDraw();
 						}
@@ -748,7 +745,7 @@ namespace PCL6115_EV2
 		private int LoadFile(string LoadFileName)
 		{
 			// Reads a .pcl pattern file into the block arrays and rebuilds the grid. Returns -1
-			// after any exception, with the state cleared.
+			// after any exception or a LINE number out of order, with the state cleared.
 			string	read_str;
 			int i, lcnt, line;
 			string	no_str;
@@ -761,8 +758,9 @@ namespace PCL6115_EV2
 			FlowChart_init();				// 予備にFlowChart初期化しますと。。
 
 			err_str = mess_str[Lng,3] + " (" + LoadFileName + ")";
+			StreamReader cReader = null;
 			try {
-			    StreamReader cReader = new StreamReader( LoadFileName, System.Text.Encoding.Default );
+			    cReader = new StreamReader( LoadFileName, System.Text.Encoding.GetEncoding("shift_jis") );
 				lcnt = 0;
 				line = 0;
 				// err_proc is a small state machine. It is 7 while waiting for a LINE header, and
@@ -866,6 +864,7 @@ namespace PCL6115_EV2
 								FlowChart_init();				// 予備にFlowChart初期化しますと。。
 								MessageBox.Show( mess_str[Lng,2], "Error" );
 								line = 0;
+								errF = -1;
 								break;
 							}
 						}
@@ -876,8 +875,7 @@ namespace PCL6115_EV2
 
 				plus_i = 0;
 				for( i = 0; i < line; i ++ ){
-					// Two rows per block: the block row and a spacer row 14 high whose Tag is -1,
-					// the layout that the (i/2)-1 and (lg+1)*2 conversions rely on.
+					// Two rows per block: the block row and a spacer row 14 high whose Tag is -1.
 					FlowChart.Rows.Insert( plus_i+2 );
 					FlowChart.Rows.Insert( plus_i+2 );
 					FlowChart.Rows[plus_i+2].Height = FlowH;
@@ -936,6 +934,7 @@ namespace PCL6115_EV2
 				RowIndexWork = 0;
 			}
 			catch( Exception a ){
+				if( cReader != null )	cReader.Close();
 				VariableClear();				// 予備に変数クリアします。。
 				FlowChart_init();					// 予備にFlowChart初期化しますと。。
 				MessageBox.Show( err_str );
