@@ -685,7 +685,7 @@ namespace PCL6115_EV2
                 par = reader.ReadLine();
             }
 
-            while (par[0] == '#')
+            while (par == "" || par[0] == '#')
             {
                 par = reader.ReadLine();
             }

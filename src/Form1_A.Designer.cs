@@ -14,9 +14,9 @@ namespace PCL6115_EV2
 			string text;
 			int num = 0;
 			int num2 = 0;
+			StreamReader streamReader = null;
 			try
 			{
-				StreamReader streamReader;
 				if (LType == 0)
 				{
 					streamReader = new StreamReader("menu_text.ini", Encoding.Default);
@@ -35,7 +35,7 @@ namespace PCL6115_EV2
 				}
 				while ((text = streamReader.ReadLine()) != null)
 				{
-					if (text[0] != '#' && text[0] != 'M')
+					if (text != "" && text[0] != '#' && text[0] != 'M')
 					{
 						int num3 = num;
 						if (num3 <= 8)
@@ -323,7 +323,8 @@ namespace PCL6115_EV2
 			}
 			catch (Exception)
 			{
-				this.menu_str[0, 0] = "X";
+				if (streamReader != null) streamReader.Close();
+				if (LType == 0) this.menu_str[0, 0] = "X";
 			}
 		}
 
@@ -482,9 +483,10 @@ namespace PCL6115_EV2
 
 		private void GetInitial()
 		{
+			StreamReader streamReader = null;
 			try
 			{
-				StreamReader streamReader = new StreamReader("PCL6115_EV2.ini", Encoding.Default);
+				streamReader = new StreamReader("PCL6115_EV2.ini", Encoding.GetEncoding("shift_jis"));
 				string text = streamReader.ReadLine();
 				if (text[0] == 'A')
 				{
@@ -555,6 +557,7 @@ namespace PCL6115_EV2
 			}
 			catch (Exception)
 			{
+				if (streamReader != null) streamReader.Close();
 				this.Lng = 0;
 			}
 		}

@@ -34,12 +34,13 @@ namespace PCL6115_EV2.Tests
         {
             using (var ui = new Ui(f =>
             {
-                // A third language made from the shipped texts: every B line marked "[X]".
+                // A third language made from the shipped texts: every B line marked "[X]", and an
+                // empty line after its header.
                 var lines = File.ReadAllLines(Path.Combine(f, "menu_text.ini"))
                     .Select(l => l.StartsWith("B:") ? "B:[X]" + l.Substring(2) : l);
                 Directory.CreateDirectory(Path.Combine(f, "lang"));
                 File.WriteAllLines(Path.Combine(f, "lang", "x.lng"),
-                    new[] { "[Language]", "A:言語X", "B:Language X", "X:Xish" }.Concat(lines));
+                    new[] { "[Language]", "A:言語X", "B:Language X", "X:Xish", "" }.Concat(lines));
             }))
             {
                 var item = ui.Get<ToolStripMenuItem>("language_SEL").DropDownItems[2];
