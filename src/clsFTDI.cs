@@ -16,8 +16,7 @@ namespace PCL6115_EV2
 
         /// <summary>
         /// Opens the first device whose description matches, resets it, sets timeouts, switches the
-        /// bit mode and enables MPSSE. After a failed open, reset, timeout or bit-mode step, the
-        /// handle is closed again. After a failed final write, the device stays open.
+        /// bit mode and enables MPSSE. After any failed step, the handle is closed again.
         /// </summary>
         public FTDI.FT_STATUS LSI_Open(string description)
         {
@@ -69,6 +68,7 @@ namespace PCL6115_EV2
             if (FTDI.FT_STATUS.FT_OK != ftStatus)
             {
                 Debug.WriteLine("Error: FTDI.Write! [ " + ftStatus.ToString() + " ]");
+                ftHandle.Close();
                 return ftStatus;
             }
 
@@ -128,8 +128,9 @@ namespace PCL6115_EV2
             //RX_FIFO内のデータ量を確認して、受信可能となるまでループ
             UInt32 preBytesAvailable = 0;
             // Polls every 10 ms until the pending byte count is nonzero and unchanged since the
-            // previous poll, meaning the reply has stopped growing. There is no limit on the
-            // number of polls: while nothing arrives, polling continues.
+            // previous poll, meaning the reply has stopped growing. With no reply after 100 polls
+            // (the 1000 ms read timeout set at open), it returns an error.
+            int emptyPolls = 0;
             do
             {
                 Thread.Sleep(10);
@@ -140,23 +141,32 @@ namespace PCL6115_EV2
                     Debug.WriteLine("Error: FTDI.GetRxBytesAvailable! [" + ftStatus.ToString() + "]");
                     return ftStatus;
                 }
-            } while ((preBytesAvailable != numBytesAvailable) || (0 == numBytesAvailable));
+            } while ((preBytesAvailable != numBytesAvailable) || (0 == numBytesAvailable && ++emptyPolls < 100));
+            if (0 == numBytesAvailable)
+            {
+                Debug.WriteLine("Error: FTDI.GetRxBytesAvailable! [ no reply ]");
+                return FTDI.FT_STATUS.FT_OTHER_ERROR;
+            }
 
 
             //RX_FIFO内のデータが全部送られるまで送り続ける
+            // Each pass reads into pass and is appended to dataBuffer after the earlier passes;
+            // numBytesRead ends as the total.
+            Byte[] pass = new Byte[dataBuffer.Length];
+            UInt32 total = 0;
             do
             {
-                // Each pass reads into dataBuffer from offset 0. When more than one pass is
-                // needed, later data overwrites earlier data, and numBytesRead holds only the
-                // count from the last pass.
                 Thread.Sleep(0);
                 preBytesAvailable = numBytesAvailable;
-                ftStatus = ftHandle.Read(dataBuffer, preBytesAvailable, ref numBytesRead);
+                ftStatus = ftHandle.Read(pass, preBytesAvailable, ref numBytesRead);
                 if (FTDI.FT_STATUS.FT_OK != ftStatus)
                 {
                     Debug.WriteLine("Error: FTDI.Read! [" + ftStatus.ToString() + "]");
                     return ftStatus;
                 }
+                Array.Copy(pass, 0, dataBuffer, total, numBytesRead);
+                total += numBytesRead;
+                numBytesRead = total;
                 ftStatus = ftHandle.GetRxBytesAvailable(ref numBytesAvailable);
                 if (FTDI.FT_STATUS.FT_OK != ftStatus)
                 {

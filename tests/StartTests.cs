@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +31,13 @@ namespace PCL6115_EV2.Tests
                 ui.Click("p_UsbState_Click");
                 Assert.True(ui.Get<bool>("FTDI_on"));
                 Assert.Equal(0, ui.Get<int>("TimerFlag"));
+
+                // A read with no reply from the board gives up with an error instead of waiting.
+                var link = typeof(Form1).Assembly.GetType("PCL6115_EV2.clsFTDI");
+                var args = new object[] { new byte[1024], 0u };
+                var read = Task.Run(() => link.GetMethod("LSI_Read").Invoke(System.Activator.CreateInstance(link), args));
+                Assert.True(read.Wait(3000));
+                Assert.Equal(FTD2XX_NET.FTDI.FT_STATUS.FT_OTHER_ERROR, read.Result);
             }
         }
     }
