@@ -72,11 +72,13 @@ namespace PCL6115_EV2
 
                     if (l > 0)
                     {
-                        while (l != 0)
+                        while (l > 0)
                         {
                             // Blocks exist only for PULSE commands, so only their rows of
-                            // PCL_REG_D are filled, and l counts down once per block.
-                            for (i = 0; i < k; i++)
+                            // PCL_REG_D are filled, and l counts down once per block. A pass
+                            // that takes no block ends the reading.
+                            int left = l;
+                            for (i = 0; i < k && l > 0; i++)
                             {
                                 if (ToolSel[i] == PULSE)
                                 {
@@ -87,6 +89,7 @@ namespace PCL6115_EV2
                                     l--;
                                 }
                             }
+                            if (l == left) break;
                         }
                     }
                 }
@@ -170,7 +173,7 @@ namespace PCL6115_EV2
             
             DateTime DT = DateTime.Now;
 
-            StreamWriter w;
+            StreamWriter w = null;
 
             try
             {
@@ -192,15 +195,16 @@ namespace PCL6115_EV2
 
                 // The template text is consumed in marker order. Everything up to "--C#" is
                 // dropped, then text up to "--R", "--M" and "--C#-END" is copied around the
-                // generated parts, so those markers must each appear once and in that order.
+                // generated parts, so those markers must each appear once and in that order;
+                // a missing one ends the text early and is reported as an error below.
                 s = rs.ReadLine();
-                while (s != "--C#")
+                while (s != "--C#" && s != null)
                 {//--[C#] block
                     s = rs.ReadLine();
                 }
 
                 s = rs.ReadLine();
-                while (s != "--R")
+                while (s != "--R" && s != null)
                 {
                     w.WriteLine(s);
                     s = rs.ReadLine();
@@ -253,7 +257,7 @@ namespace PCL6115_EV2
                 // A ">>RC" line becomes a ClearReg() call only when ClearReg was generated;
                 // otherwise the line is dropped.
                 s = rs.ReadLine();
-                while (s != "--M")
+                while (s != "--M" && s != null)
                 {//--[C#] block
                     if (s != ">>RC")
                     {
@@ -491,19 +495,21 @@ namespace PCL6115_EV2
                 }
 
                 s = rs.ReadLine();
-                while (s != "--C#-END")
+                while (s != "--C#-END" && s != null)
                 {//--[C#] block
                     w.WriteLine(s);
                     s = rs.ReadLine();
                 }//-[C#] block end.
+                if (s == null) throw new EndOfStreamException();
 
                 w.Close();
                 w.Dispose();
             }
             catch (System.Exception ex)
             {
-                // Any failure, including a write error after the header, reports the file name and
-                // returns -1.
+                // Any failure, including a write error after the header, closes the file, reports
+                // its name and returns -1.
+                if (w != null) w.Close();
                 System.Windows.Forms.MessageBox.Show(mess_str[Lng, 3] + " (" + SaveFileName + ")", "Error");
                 return (-1);
             }
@@ -518,7 +524,7 @@ namespace PCL6115_EV2
 
             DateTime DT = DateTime.Now;
 
-            StreamWriter w;
+            StreamWriter w = null;
 
             try
             {
@@ -542,6 +548,7 @@ namespace PCL6115_EV2
             }
             catch (System.Exception ex)
             {
+                if (w != null) w.Close();
                 System.Windows.Forms.MessageBox.Show(mess_str[Lng, 3] + " (" + SaveFileName + ")", "Error");
                 return (-1);
             }

@@ -85,6 +85,16 @@ namespace PCL6115_EV2.Tests
                 ui.Click("csharpToolStripMenuItem_Click");
                 Assert.Equal(new[] { "フローにエラーがあります。" }, boxes);
                 Assert.False(File.Exists(Path.Combine(ui.Folder, "samplePCL6115EV2S.cs")));
+
+                // With the branch gone the flow is fine, but a template without its "--M" line
+                // is reported instead of being read on forever.
+                ui.Select(2);
+                ui.Click("PopMenu_del_Click");
+                var template = ui.Get<TextBox>("t_source");
+                template.Text = string.Join("\r\n", template.Lines.Where(line => line != "--M"));
+                ui.Click("csharpToolStripMenuItem_Click");
+                Assert.Equal(2, boxes.Count);
+                Assert.EndsWith("(samplePCL6115EV2S.cs)", boxes[1]);
             }
         }
     }
