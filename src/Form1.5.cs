@@ -72,7 +72,7 @@ namespace PCL6115_EV2
 
                     if (l > 0)
                     {
-                        while (l > 0)
+                        while (l != 0)
                         {
                             // Blocks exist only for PULSE commands, so only their rows of
                             // PCL_REG_D are filled, and l counts down once per block. A pass
