@@ -30,75 +30,82 @@ namespace PCL6115_EV2
                                                 FileMode.Open);
                 BinaryReader bw = new BinaryReader(fs);
 
-                // File layout: a header string (discarded), the command count k, the count l of
-                // register blocks, the "COMM" tag, k commands of four Int16 words, the "REG" tag,
-                // then one block of NumberOfRegTypes UInt32 values for each PULSE command, in
-                // command order.
-                st = bw.ReadString();
-                k = bw.ReadInt32();
-                l = bw.ReadInt32();
-
-                st = bw.ReadString();
-                // A missing "COMM" tag is reported and no commands are read.
-                if (st != "COMM")
+                try
                 {
-                    lv_Message.Items.Add(mess_str[Lng, 17] + " [COMM]");
-                }
-                else
-                {
-                    if (k > 0)
-                    {
-                        for (i = 0; i < k; i++)
-                        {
-                            for (j = 0; j < 4; j++)
-                            {
-                                dt = bw.ReadInt16();
-                                // The cast keeps the 16-bit pattern, so a stored -1 becomes
-                                // 0xFFFF.
-                                COMM[i, j] = (UInt16)dt;
-                            }
-                            // The high byte of word 0 is the command type; the flow generator
-                            // reads the same byte.
-                            ToolSel[i] = (int)(COMM[i, 0] >> 8);
-                        }
-                    }
+                    // File layout: a header string (discarded), the command count k, the count l of
+                    // register blocks, the "COMM" tag, k commands of four Int16 words, the "REG" tag,
+                    // then one block of NumberOfRegTypes UInt32 values for each PULSE command, in
+                    // command order.
+                    st = bw.ReadString();
+                    k = bw.ReadInt32();
+                    l = bw.ReadInt32();
 
                     st = bw.ReadString();
-                    // A missing "REG" tag is only reported; the register blocks are still read.
-                    if (st != "REG")
+                    // A missing "COMM" tag is reported and no commands are read.
+                    if (st != "COMM")
                     {
-                        lv_Message.Items.Add(mess_str[Lng, 17] + " [REG]");
+                        lv_Message.Items.Add(mess_str[Lng, 17] + " [COMM]");
                     }
-
-                    if (l > 0)
+                    else
                     {
-                        while (l != 0)
+                        if (k > 0)
                         {
-                            // Blocks exist only for PULSE commands, so only their rows of
-                            // PCL_REG_D are filled, and l counts down once per block. A pass
-                            // that takes no block ends the reading.
-                            int left = l;
-                            for (i = 0; i < k && l > 0; i++)
+                            for (i = 0; i < k; i++)
                             {
-                                if (ToolSel[i] == PULSE)
+                                for (j = 0; j < 4; j++)
                                 {
-                                    for (j = 0; j < NumberOfRegTypes; j++)
-                                    {
-                                        PCL_REG_D[i, j] = (UInt32)bw.ReadUInt32();
-                                    }
-                                    l--;
+                                    dt = bw.ReadInt16();
+                                    // The cast keeps the 16-bit pattern, so a stored -1 becomes
+                                    // 0xFFFF.
+                                    COMM[i, j] = (UInt16)dt;
                                 }
+                                // The high byte of word 0 is the command type; the flow generator
+                                // reads the same byte.
+                                ToolSel[i] = (int)(COMM[i, 0] >> 8);
                             }
-                            if (l == left) break;
+                        }
+
+                        st = bw.ReadString();
+                        // A missing "REG" tag is only reported; the register blocks are still read.
+                        if (st != "REG")
+                        {
+                            lv_Message.Items.Add(mess_str[Lng, 17] + " [REG]");
+                        }
+
+                        if (l > 0)
+                        {
+                            while (l != 0)
+                            {
+                                // Blocks exist only for PULSE commands, so only their rows of
+                                // PCL_REG_D are filled, and l counts down once per block. A pass
+                                // that takes no block ends the reading.
+                                int left = l;
+                                for (i = 0; i < k && l > 0; i++)
+                                {
+                                    if (ToolSel[i] == PULSE)
+                                    {
+                                        for (j = 0; j < NumberOfRegTypes; j++)
+                                        {
+                                            PCL_REG_D[i, j] = (UInt32)bw.ReadUInt32();
+                                        }
+                                        l--;
+                                    }
+                                }
+                                if (l == left) break;
+                            }
                         }
                     }
                 }
+                finally
+                {
+                    // The file is closed even when a read fails, as on a short file or a count past the
+                    // arrays.
+                    bw.Close();
+                    fs.Close();
 
-                bw.Close();
-                fs.Close();
-
-                bw.Dispose();
-                fs.Dispose();
+                    bw.Dispose();
+                    fs.Dispose();
+                }
 
                 // Register lines are listed only when the whole first word equals PULSE.
                 for (i = 0; i < k; i++)
