@@ -249,12 +249,9 @@ namespace PCL6115_EV2
         }
 
         /// <summary>
-        /// Sizes and positions here use named values such as FlowW, CurH, MAX_LNG, RENV1, RENV2,
-        /// RENV3, ScrolW, PRDS and MarkerH as well as literals. Changing one of those values moves
-        /// or resizes every control that uses it, including unrelated labels and text boxes. Layout
-        /// is suspended on every container before properties are set and resumed in reverse at the
-        /// end, so any new control must be added between the matching SuspendLayout and
-        /// ResumeLayout calls.
+        /// The flow column takes its width from FlowW. Layout is suspended on every container
+        /// before properties are set and resumed in reverse at the end, so any new control must be
+        /// added between the matching SuspendLayout and ResumeLayout calls.
         /// </summary>
         private void InitializeComponent()
         {
@@ -536,7 +533,7 @@ namespace PCL6115_EV2
             this.otherOToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(935, CurH);
+            this.menuStrip1.Size = new System.Drawing.Size(935, 24);
             this.menuStrip1.TabIndex = 1;
             this.menuStrip1.Text = "menuStrip1";
             // 
@@ -553,7 +550,7 @@ namespace PCL6115_EV2
             this.toolStripMenuItem2,
             this.exitToolStripMenuItem});
             this.loadDataLToolStripMenuItem.Name = "loadDataLToolStripMenuItem";
-            this.loadDataLToolStripMenuItem.Size = new System.Drawing.Size(57, MAX_LNG);
+            this.loadDataLToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
             this.loadDataLToolStripMenuItem.Text = "FILE (&F)";
             // 
             // loadDataLToolStripMenuItem1
@@ -639,7 +636,7 @@ namespace PCL6115_EV2
             this.toolStripMenuItem5,
             this.stepExeToolStripMenuItem});
             this.testTToolStripMenuItem.Name = "testTToolStripMenuItem";
-            this.testTToolStripMenuItem.Size = new System.Drawing.Size(56, MAX_LNG);
+            this.testTToolStripMenuItem.Size = new System.Drawing.Size(56, 20);
             this.testTToolStripMenuItem.Text = "Test (&T)";
             // 
             // checkCToolStripMenuItem
@@ -684,7 +681,7 @@ namespace PCL6115_EV2
             this.versionVToolStripMenuItem,
             this.counterToolStripMenuItem});
             this.otherOToolStripMenuItem.Name = "otherOToolStripMenuItem";
-            this.otherOToolStripMenuItem.Size = new System.Drawing.Size(69, MAX_LNG);
+            this.otherOToolStripMenuItem.Size = new System.Drawing.Size(69, 20);
             this.otherOToolStripMenuItem.Text = "Other (&O)";
             // 
             // language_SEL
@@ -745,7 +742,7 @@ namespace PCL6115_EV2
             this.l_LabelError.ForeColor = System.Drawing.Color.Red;
             this.l_LabelError.Location = new System.Drawing.Point(141, 6);
             this.l_LabelError.Name = "l_LabelError";
-            this.l_LabelError.Size = new System.Drawing.Size(130, RENV2);
+            this.l_LabelError.Size = new System.Drawing.Size(130, 12);
             this.l_LabelError.TabIndex = 68;
             this.l_LabelError.Text = "ラベル設定時のエラー表示";
             // 
@@ -754,7 +751,7 @@ namespace PCL6115_EV2
             this.t_comnt.Enabled = false;
             this.t_comnt.Location = new System.Drawing.Point(8, 318);
             this.t_comnt.Name = "t_comnt";
-            this.t_comnt.Size = new System.Drawing.Size(359, ScrolW);
+            this.t_comnt.Size = new System.Drawing.Size(359, 19);
             this.t_comnt.TabIndex = 67;
             this.t_comnt.TextChanged += new System.EventHandler(this.t_comnt_TextChanged);
             // 
@@ -764,7 +761,7 @@ namespace PCL6115_EV2
             this.l_comm.BackColor = System.Drawing.Color.Transparent;
             this.l_comm.Location = new System.Drawing.Point(7, 306);
             this.l_comm.Name = "l_comm";
-            this.l_comm.Size = new System.Drawing.Size(53, RENV2);
+            this.l_comm.Size = new System.Drawing.Size(53, 12);
             this.l_comm.TabIndex = 66;
             this.l_comm.Text = "Comment";
             this.l_comm.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -773,9 +770,9 @@ namespace PCL6115_EV2
             // 
             this.t_label.Enabled = false;
             this.t_label.Location = new System.Drawing.Point(42, 3);
-            this.t_label.MaxLength = PRDS;
+            this.t_label.MaxLength = 10;
             this.t_label.Name = "t_label";
-            this.t_label.Size = new System.Drawing.Size(97, ScrolW);
+            this.t_label.Size = new System.Drawing.Size(97, 19);
             this.t_label.TabIndex = 65;
             this.t_label.TextChanged += new System.EventHandler(this.t_label_TextChanged);
             this.t_label.Leave += new System.EventHandler(this.t_label_Leave);
@@ -786,7 +783,7 @@ namespace PCL6115_EV2
             this.l_label.BackColor = System.Drawing.Color.Transparent;
             this.l_label.Location = new System.Drawing.Point(7, 6);
             this.l_label.Name = "l_label";
-            this.l_label.Size = new System.Drawing.Size(32, RENV2);
+            this.l_label.Size = new System.Drawing.Size(32, 12);
             this.l_label.TabIndex = 64;
             this.l_label.Text = "Label";
             this.l_label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -799,7 +796,7 @@ namespace PCL6115_EV2
             this.tab_ProSet.Controls.Add(this.tab_pat);
             this.tab_ProSet.Controls.Add(this.tab_oth);
             this.tab_ProSet.Controls.Add(this.tab_non);
-            this.tab_ProSet.Location = new System.Drawing.Point(3, CurH);
+            this.tab_ProSet.Location = new System.Drawing.Point(3, 24);
             this.tab_ProSet.Name = "tab_ProSet";
             this.tab_ProSet.SelectedIndex = 0;
             this.tab_ProSet.Size = new System.Drawing.Size(367, 281);
@@ -836,9 +833,9 @@ namespace PCL6115_EV2
             // l_SelReg
             // 
             this.l_SelReg.AutoSize = true;
-            this.l_SelReg.Location = new System.Drawing.Point(14, NumberOfRegTypes);
+            this.l_SelReg.Location = new System.Drawing.Point(14, 15);
             this.l_SelReg.Name = "l_SelReg";
-            this.l_SelReg.Size = new System.Drawing.Size(123, RENV2);
+            this.l_SelReg.Size = new System.Drawing.Size(123, 12);
             this.l_SelReg.TabIndex = 82;
             this.l_SelReg.Text = "Select Register setting";
             // 
@@ -858,7 +855,7 @@ namespace PCL6115_EV2
             // 
             this.bt_down2.Location = new System.Drawing.Point(146, 5);
             this.bt_down2.Name = "bt_down2";
-            this.bt_down2.Size = new System.Drawing.Size(53, ScrolW);
+            this.bt_down2.Size = new System.Drawing.Size(53, 19);
             this.bt_down2.TabIndex = 81;
             this.bt_down2.Text = "DOWN";
             this.bt_down2.UseVisualStyleBackColor = true;
@@ -868,7 +865,7 @@ namespace PCL6115_EV2
             // 
             this.bt_up2.Location = new System.Drawing.Point(91, 5);
             this.bt_up2.Name = "bt_up2";
-            this.bt_up2.Size = new System.Drawing.Size(53, ScrolW);
+            this.bt_up2.Size = new System.Drawing.Size(53, 19);
             this.bt_up2.TabIndex = 80;
             this.bt_up2.Text = "UP";
             this.bt_up2.UseVisualStyleBackColor = true;
@@ -878,7 +875,7 @@ namespace PCL6115_EV2
             // 
             this.t_regnum2.Location = new System.Drawing.Point(42, 5);
             this.t_regnum2.Name = "t_regnum2";
-            this.t_regnum2.Size = new System.Drawing.Size(43, ScrolW);
+            this.t_regnum2.Size = new System.Drawing.Size(43, 19);
             this.t_regnum2.TabIndex = 79;
             this.t_regnum2.Text = "0";
             this.t_regnum2.TextChanged += new System.EventHandler(this.t_regnum2_TextChanged);
@@ -889,9 +886,9 @@ namespace PCL6115_EV2
             // 
             this.label19.AutoSize = true;
             this.label19.BackColor = System.Drawing.Color.Transparent;
-            this.label19.Location = new System.Drawing.Point(PRDS, 8);
+            this.label19.Location = new System.Drawing.Point(10, 8);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(28, RENV2);
+            this.label19.Size = new System.Drawing.Size(28, 12);
             this.label19.TabIndex = 78;
             this.label19.Text = "REG";
             this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -911,7 +908,7 @@ namespace PCL6115_EV2
             this.t_subv.Location = new System.Drawing.Point(7, 5);
             this.t_subv.MaxLength = 5;
             this.t_subv.Name = "t_subv";
-            this.t_subv.Size = new System.Drawing.Size(56, ScrolW);
+            this.t_subv.Size = new System.Drawing.Size(56, 19);
             this.t_subv.TabIndex = 75;
             this.t_subv.Text = "0";
             this.t_subv.TextChanged += new System.EventHandler(this.t_subv_TextChanged);
@@ -924,7 +921,7 @@ namespace PCL6115_EV2
             this.l_calval.BackColor = System.Drawing.Color.Transparent;
             this.l_calval.Location = new System.Drawing.Point(69, 8);
             this.l_calval.Name = "l_calval";
-            this.l_calval.Size = new System.Drawing.Size(90, RENV2);
+            this.l_calval.Size = new System.Drawing.Size(90, 12);
             this.l_calval.TabIndex = 74;
             this.l_calval.Text = "Calculated value";
             this.l_calval.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -941,7 +938,7 @@ namespace PCL6115_EV2
             "Subtract value"});
             this.cb_AddSub.Location = new System.Drawing.Point(16, 31);
             this.cb_AddSub.Name = "cb_AddSub";
-            this.cb_AddSub.Size = new System.Drawing.Size(289, MAX_LNG);
+            this.cb_AddSub.Size = new System.Drawing.Size(289, 20);
             this.cb_AddSub.TabIndex = 79;
             this.cb_AddSub.SelectedIndexChanged += new System.EventHandler(this.cb_AddSub_SelectedIndexChanged);
             this.cb_AddSub.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cb_cw_KeyPress);
@@ -961,7 +958,7 @@ namespace PCL6115_EV2
             this.t_SubVal.Location = new System.Drawing.Point(7, 5);
             this.t_SubVal.MaxLength = 5;
             this.t_SubVal.Name = "t_SubVal";
-            this.t_SubVal.Size = new System.Drawing.Size(56, ScrolW);
+            this.t_SubVal.Size = new System.Drawing.Size(56, 19);
             this.t_SubVal.TabIndex = 73;
             this.t_SubVal.Text = "0";
             this.t_SubVal.TextChanged += new System.EventHandler(this.t_SubVal_TextChanged_1);
@@ -974,7 +971,7 @@ namespace PCL6115_EV2
             this.l_subs.BackColor = System.Drawing.Color.Transparent;
             this.l_subs.Location = new System.Drawing.Point(69, 8);
             this.l_subs.Name = "l_subs";
-            this.l_subs.Size = new System.Drawing.Size(99, RENV2);
+            this.l_subs.Size = new System.Drawing.Size(99, 12);
             this.l_subs.TabIndex = 72;
             this.l_subs.Text = "Substitution Value";
             this.l_subs.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -983,7 +980,7 @@ namespace PCL6115_EV2
             // 
             this.bt_down.Location = new System.Drawing.Point(173, 61);
             this.bt_down.Name = "bt_down";
-            this.bt_down.Size = new System.Drawing.Size(53, ScrolW);
+            this.bt_down.Size = new System.Drawing.Size(53, 19);
             this.bt_down.TabIndex = 69;
             this.bt_down.Text = "DOWN";
             this.bt_down.UseVisualStyleBackColor = true;
@@ -993,7 +990,7 @@ namespace PCL6115_EV2
             // 
             this.bt_up.Location = new System.Drawing.Point(118, 61);
             this.bt_up.Name = "bt_up";
-            this.bt_up.Size = new System.Drawing.Size(53, ScrolW);
+            this.bt_up.Size = new System.Drawing.Size(53, 19);
             this.bt_up.TabIndex = 68;
             this.bt_up.Text = "UP";
             this.bt_up.UseVisualStyleBackColor = true;
@@ -1003,7 +1000,7 @@ namespace PCL6115_EV2
             // 
             this.t_RegNum.Location = new System.Drawing.Point(69, 61);
             this.t_RegNum.Name = "t_RegNum";
-            this.t_RegNum.Size = new System.Drawing.Size(43, ScrolW);
+            this.t_RegNum.Size = new System.Drawing.Size(43, 19);
             this.t_RegNum.TabIndex = 67;
             this.t_RegNum.Text = "0";
             this.t_RegNum.TextChanged += new System.EventHandler(this.t_RegNum_TextChanged);
@@ -1016,7 +1013,7 @@ namespace PCL6115_EV2
             this.label13.BackColor = System.Drawing.Color.Transparent;
             this.label13.Location = new System.Drawing.Point(34, 64);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(28, RENV2);
+            this.label13.Size = new System.Drawing.Size(28, 12);
             this.label13.TabIndex = 66;
             this.label13.Text = "REG";
             this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1039,9 +1036,9 @@ namespace PCL6115_EV2
             // c_jump_label
             // 
             this.c_jump_label.FormattingEnabled = true;
-            this.c_jump_label.Location = new System.Drawing.Point(ScrolW, 176);
+            this.c_jump_label.Location = new System.Drawing.Point(19, 176);
             this.c_jump_label.Name = "c_jump_label";
-            this.c_jump_label.Size = new System.Drawing.Size(121, MAX_LNG);
+            this.c_jump_label.Size = new System.Drawing.Size(121, 20);
             this.c_jump_label.TabIndex = 87;
             this.c_jump_label.TextChanged += new System.EventHandler(this.c_jump_label_TextChanged);
             this.c_jump_label.SelectedIndexChanged += new System.EventHandler(this.c_jump_label_SelectedIndexChanged);
@@ -1052,7 +1049,7 @@ namespace PCL6115_EV2
             this.l_ToBrabch.BackColor = System.Drawing.Color.Transparent;
             this.l_ToBrabch.Location = new System.Drawing.Point(8, 164);
             this.l_ToBrabch.Name = "l_ToBrabch";
-            this.l_ToBrabch.Size = new System.Drawing.Size(132, RENV2);
+            this.l_ToBrabch.Size = new System.Drawing.Size(132, 12);
             this.l_ToBrabch.TabIndex = 85;
             this.l_ToBrabch.Text = "Branch destination Label";
             this.l_ToBrabch.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1073,9 +1070,9 @@ namespace PCL6115_EV2
             // 
             // bt_down3
             // 
-            this.bt_down3.Location = new System.Drawing.Point(150, RENV3);
+            this.bt_down3.Location = new System.Drawing.Point(150, 13);
             this.bt_down3.Name = "bt_down3";
-            this.bt_down3.Size = new System.Drawing.Size(53, ScrolW);
+            this.bt_down3.Size = new System.Drawing.Size(53, 19);
             this.bt_down3.TabIndex = 89;
             this.bt_down3.Text = "DOWN";
             this.bt_down3.UseVisualStyleBackColor = true;
@@ -1083,9 +1080,9 @@ namespace PCL6115_EV2
             // 
             // bt_up3
             // 
-            this.bt_up3.Location = new System.Drawing.Point(95, RENV3);
+            this.bt_up3.Location = new System.Drawing.Point(95, 13);
             this.bt_up3.Name = "bt_up3";
-            this.bt_up3.Size = new System.Drawing.Size(53, ScrolW);
+            this.bt_up3.Size = new System.Drawing.Size(53, 19);
             this.bt_up3.TabIndex = 88;
             this.bt_up3.Text = "UP";
             this.bt_up3.UseVisualStyleBackColor = true;
@@ -1093,9 +1090,9 @@ namespace PCL6115_EV2
             // 
             // tb_CompReg
             // 
-            this.tb_CompReg.Location = new System.Drawing.Point(46, RENV3);
+            this.tb_CompReg.Location = new System.Drawing.Point(46, 13);
             this.tb_CompReg.Name = "tb_CompReg";
-            this.tb_CompReg.Size = new System.Drawing.Size(43, ScrolW);
+            this.tb_CompReg.Size = new System.Drawing.Size(43, 19);
             this.tb_CompReg.TabIndex = 87;
             this.tb_CompReg.Text = "0";
             this.tb_CompReg.TextChanged += new System.EventHandler(this.tb_CompReg_TextChanged);
@@ -1108,7 +1105,7 @@ namespace PCL6115_EV2
             this.label21.BackColor = System.Drawing.Color.Transparent;
             this.label21.Location = new System.Drawing.Point(14, 16);
             this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(28, RENV2);
+            this.label21.Size = new System.Drawing.Size(28, 12);
             this.label21.TabIndex = 86;
             this.label21.Text = "REG";
             this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1118,7 +1115,7 @@ namespace PCL6115_EV2
             this.tb_CompVal.Location = new System.Drawing.Point(16, 41);
             this.tb_CompVal.MaxLength = 5;
             this.tb_CompVal.Name = "tb_CompVal";
-            this.tb_CompVal.Size = new System.Drawing.Size(56, ScrolW);
+            this.tb_CompVal.Size = new System.Drawing.Size(56, 19);
             this.tb_CompVal.TabIndex = 85;
             this.tb_CompVal.Text = "0";
             this.tb_CompVal.TextChanged += new System.EventHandler(this.tb_CompVal_TextChanged);
@@ -1131,7 +1128,7 @@ namespace PCL6115_EV2
             this.l_CompVal.BackColor = System.Drawing.Color.Transparent;
             this.l_CompVal.Location = new System.Drawing.Point(78, 44);
             this.l_CompVal.Name = "l_CompVal";
-            this.l_CompVal.Size = new System.Drawing.Size(83, RENV2);
+            this.l_CompVal.Size = new System.Drawing.Size(83, 12);
             this.l_CompVal.TabIndex = 84;
             this.l_CompVal.Text = "Specified value";
             this.l_CompVal.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1141,7 +1138,7 @@ namespace PCL6115_EV2
             this.l_ActionSel.AutoSize = true;
             this.l_ActionSel.Location = new System.Drawing.Point(8, 21);
             this.l_ActionSel.Name = "l_ActionSel";
-            this.l_ActionSel.Size = new System.Drawing.Size(120, RENV2);
+            this.l_ActionSel.Size = new System.Drawing.Size(120, 12);
             this.l_ActionSel.TabIndex = 1;
             this.l_ActionSel.Text = "Select Jump operation";
             // 
@@ -1158,7 +1155,7 @@ namespace PCL6115_EV2
             "Jump if register and specified value do not match"});
             this.cb_JumpSel.Location = new System.Drawing.Point(5, 36);
             this.cb_JumpSel.Name = "cb_JumpSel";
-            this.cb_JumpSel.Size = new System.Drawing.Size(350, MAX_LNG);
+            this.cb_JumpSel.Size = new System.Drawing.Size(350, 20);
             this.cb_JumpSel.TabIndex = 0;
             this.cb_JumpSel.SelectedIndexChanged += new System.EventHandler(this.cb_JumpSel_SelectedIndexChanged);
             this.cb_JumpSel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cb_cw_KeyPress);
@@ -1198,7 +1195,7 @@ namespace PCL6115_EV2
             this.label28.BackColor = System.Drawing.Color.Transparent;
             this.label28.Location = new System.Drawing.Point(224, 80);
             this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(RENV1, RENV2);
+            this.label28.Size = new System.Drawing.Size(11, 12);
             this.label28.TabIndex = 96;
             this.label28.Text = "h";
             this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1209,7 +1206,7 @@ namespace PCL6115_EV2
             this.label27.BackColor = System.Drawing.Color.Transparent;
             this.label27.Location = new System.Drawing.Point(223, 14);
             this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(RENV1, RENV2);
+            this.label27.Size = new System.Drawing.Size(11, 12);
             this.label27.TabIndex = 95;
             this.label27.Text = "h";
             this.label27.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1231,17 +1228,17 @@ namespace PCL6115_EV2
             this.l_maskV.BackColor = System.Drawing.Color.Transparent;
             this.l_maskV.Location = new System.Drawing.Point(14, 14);
             this.l_maskV.Name = "l_maskV";
-            this.l_maskV.Size = new System.Drawing.Size(63, RENV2);
+            this.l_maskV.Size = new System.Drawing.Size(63, 12);
             this.l_maskV.TabIndex = 93;
             this.l_maskV.Text = "Mask value";
             this.l_maskV.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tb_MaskVal2
             // 
-            this.tb_MaskVal2.Location = new System.Drawing.Point(120, RENV1);
+            this.tb_MaskVal2.Location = new System.Drawing.Point(120, 11);
             this.tb_MaskVal2.MaxLength = 5;
             this.tb_MaskVal2.Name = "tb_MaskVal2";
-            this.tb_MaskVal2.Size = new System.Drawing.Size(97, ScrolW);
+            this.tb_MaskVal2.Size = new System.Drawing.Size(97, 19);
             this.tb_MaskVal2.TabIndex = 92;
             this.tb_MaskVal2.Text = "0";
             this.tb_MaskVal2.TextChanged += new System.EventHandler(this.tb_MaskVal2_TextChanged);
@@ -1254,7 +1251,7 @@ namespace PCL6115_EV2
             this.l_CompValW.BackColor = System.Drawing.Color.Transparent;
             this.l_CompValW.Location = new System.Drawing.Point(14, 80);
             this.l_CompValW.Name = "l_CompValW";
-            this.l_CompValW.Size = new System.Drawing.Size(102, RENV2);
+            this.l_CompValW.Size = new System.Drawing.Size(102, 12);
             this.l_CompValW.TabIndex = 91;
             this.l_CompValW.Text = "Comparative-value";
             this.l_CompValW.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1264,7 +1261,7 @@ namespace PCL6115_EV2
             this.tb_CompVal2.Location = new System.Drawing.Point(121, 77);
             this.tb_CompVal2.MaxLength = 5;
             this.tb_CompVal2.Name = "tb_CompVal2";
-            this.tb_CompVal2.Size = new System.Drawing.Size(97, ScrolW);
+            this.tb_CompVal2.Size = new System.Drawing.Size(97, 19);
             this.tb_CompVal2.TabIndex = 89;
             this.tb_CompVal2.Text = "0";
             this.tb_CompVal2.TextChanged += new System.EventHandler(this.tb_CompVal2_TextChanged);
@@ -1282,10 +1279,10 @@ namespace PCL6115_EV2
             // 
             // t_time
             // 
-            this.t_time.Location = new System.Drawing.Point(RENV2, 7);
+            this.t_time.Location = new System.Drawing.Point(12, 7);
             this.t_time.MaxLength = 5;
             this.t_time.Name = "t_time";
-            this.t_time.Size = new System.Drawing.Size(56, ScrolW);
+            this.t_time.Size = new System.Drawing.Size(56, 19);
             this.t_time.TabIndex = 84;
             this.t_time.Text = "0";
             this.t_time.TextChanged += new System.EventHandler(this.t_time_TextChanged);
@@ -1296,9 +1293,9 @@ namespace PCL6115_EV2
             // 
             this.label25.AutoSize = true;
             this.label25.BackColor = System.Drawing.Color.Transparent;
-            this.label25.Location = new System.Drawing.Point(74, PRDS);
+            this.label25.Location = new System.Drawing.Point(74, 10);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(MAX_LNG, RENV2);
+            this.label25.Size = new System.Drawing.Size(20, 12);
             this.label25.TabIndex = 83;
             this.label25.Text = "ms";
             this.label25.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1306,9 +1303,9 @@ namespace PCL6115_EV2
             // l_Selwait
             // 
             this.l_Selwait.AutoSize = true;
-            this.l_Selwait.Location = new System.Drawing.Point(RENV1, ScrolW);
+            this.l_Selwait.Location = new System.Drawing.Point(11, 19);
             this.l_Selwait.Name = "l_Selwait";
-            this.l_Selwait.Size = new System.Drawing.Size(114, RENV2);
+            this.l_Selwait.Size = new System.Drawing.Size(114, 12);
             this.l_Selwait.TabIndex = 92;
             this.l_Selwait.Text = "Select Wait operation";
             // 
@@ -1324,7 +1321,7 @@ namespace PCL6115_EV2
             "Wait until the Shared port is in the specified state"});
             this.cb_Sel.Location = new System.Drawing.Point(6, 34);
             this.cb_Sel.Name = "cb_Sel";
-            this.cb_Sel.Size = new System.Drawing.Size(347, MAX_LNG);
+            this.cb_Sel.Size = new System.Drawing.Size(347, 20);
             this.cb_Sel.TabIndex = 91;
             this.cb_Sel.SelectedIndexChanged += new System.EventHandler(this.cb_Sel_SelectedIndexChanged);
             this.cb_Sel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cb_cw_KeyPress);
@@ -1378,7 +1375,7 @@ namespace PCL6115_EV2
             this.p_InPoditioning.Controls.Add(this.t_PRFH);
             this.p_InPoditioning.Location = new System.Drawing.Point(0, 0);
             this.p_InPoditioning.Name = "p_InPoditioning";
-            this.p_InPoditioning.Size = new System.Drawing.Size(359, MAX_REG);
+            this.p_InPoditioning.Size = new System.Drawing.Size(359, 256);
             this.p_InPoditioning.TabIndex = 35;
             // 
             // p_ErrorC
@@ -1396,7 +1393,7 @@ namespace PCL6115_EV2
             this.l_ErrorC.ForeColor = System.Drawing.Color.Red;
             this.l_ErrorC.Location = new System.Drawing.Point(3, 4);
             this.l_ErrorC.Name = "l_ErrorC";
-            this.l_ErrorC.Size = new System.Drawing.Size(341, CurH);
+            this.l_ErrorC.Size = new System.Drawing.Size(341, 24);
             this.l_ErrorC.TabIndex = 69;
             this.l_ErrorC.Text = "Error ()";
             this.l_ErrorC.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1407,16 +1404,16 @@ namespace PCL6115_EV2
             this.label4.BackColor = System.Drawing.Color.Transparent;
             this.label4.Location = new System.Drawing.Point(242, 54);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(32, RENV2);
+            this.label4.Size = new System.Drawing.Size(32, 12);
             this.label4.TabIndex = 42;
             this.label4.Text = "pulse";
             // 
             // t_PRMV
             // 
             this.t_PRMV.Location = new System.Drawing.Point(163, 51);
-            this.t_PRMV.MaxLength = PRDS;
+            this.t_PRMV.MaxLength = 10;
             this.t_PRMV.Name = "t_PRMV";
-            this.t_PRMV.Size = new System.Drawing.Size(78, ScrolW);
+            this.t_PRMV.Size = new System.Drawing.Size(78, 19);
             this.t_PRMV.TabIndex = 36;
             this.t_PRMV.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.t_PRMV.TextChanged += new System.EventHandler(this.t_PRMV_TextChanged);
@@ -1439,7 +1436,7 @@ namespace PCL6115_EV2
             this.label11.BackColor = System.Drawing.Color.Transparent;
             this.label11.Location = new System.Drawing.Point(5, 233);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(32, RENV2);
+            this.label11.Size = new System.Drawing.Size(32, 12);
             this.label11.TabIndex = 63;
             this.label11.Text = "Mode";
             this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1455,7 +1452,7 @@ namespace PCL6115_EV2
             "S-curve Acceleration Positioning control"});
             this.cb_PatMode.Location = new System.Drawing.Point(39, 229);
             this.cb_PatMode.Name = "cb_PatMode";
-            this.cb_PatMode.Size = new System.Drawing.Size(311, MAX_LNG);
+            this.cb_PatMode.Size = new System.Drawing.Size(311, 20);
             this.cb_PatMode.TabIndex = 62;
             this.cb_PatMode.SelectedIndexChanged += new System.EventHandler(this.cb_PatMode_SelectedIndexChanged);
             this.cb_PatMode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cb_cw_KeyPress);
@@ -1465,7 +1462,7 @@ namespace PCL6115_EV2
             this.panel4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel4.Controls.Add(this.ck_org);
             this.panel4.Controls.Add(this.cb_cw);
-            this.panel4.Location = new System.Drawing.Point(RENV1, 199);
+            this.panel4.Location = new System.Drawing.Point(11, 199);
             this.panel4.Name = "panel4";
             this.panel4.Size = new System.Drawing.Size(244, 26);
             this.panel4.TabIndex = 61;
@@ -1489,7 +1486,7 @@ namespace PCL6115_EV2
             "CCW"});
             this.cb_cw.Location = new System.Drawing.Point(5, 2);
             this.cb_cw.Name = "cb_cw";
-            this.cb_cw.Size = new System.Drawing.Size(63, MAX_LNG);
+            this.cb_cw.Size = new System.Drawing.Size(63, 20);
             this.cb_cw.TabIndex = 68;
             this.cb_cw.SelectedIndexChanged += new System.EventHandler(this.cb_cw_SelectedIndexChanged_1);
             this.cb_cw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cb_cw_KeyPress);
@@ -1500,7 +1497,7 @@ namespace PCL6115_EV2
             this.label18.BackColor = System.Drawing.Color.Transparent;
             this.label18.Location = new System.Drawing.Point(242, 23);
             this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(32, RENV2);
+            this.label18.Size = new System.Drawing.Size(32, 12);
             this.label18.TabIndex = 60;
             this.label18.Text = "pulse";
             this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1510,7 +1507,7 @@ namespace PCL6115_EV2
             this.l_DwPulse.BackColor = System.Drawing.Color.Transparent;
             this.l_DwPulse.Location = new System.Drawing.Point(225, 84);
             this.l_DwPulse.Name = "l_DwPulse";
-            this.l_DwPulse.Size = new System.Drawing.Size(59, RENV2);
+            this.l_DwPulse.Size = new System.Drawing.Size(59, 12);
             this.l_DwPulse.TabIndex = 59;
             this.l_DwPulse.Text = "0";
             this.l_DwPulse.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1521,7 +1518,7 @@ namespace PCL6115_EV2
             this.label22.BackColor = System.Drawing.Color.Transparent;
             this.label22.Location = new System.Drawing.Point(283, 84);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(32, RENV2);
+            this.label22.Size = new System.Drawing.Size(32, 12);
             this.label22.TabIndex = 58;
             this.label22.Text = "pulse";
             this.label22.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1531,7 +1528,7 @@ namespace PCL6115_EV2
             this.l_UpPulse.BackColor = System.Drawing.Color.Transparent;
             this.l_UpPulse.Location = new System.Drawing.Point(116, 84);
             this.l_UpPulse.Name = "l_UpPulse";
-            this.l_UpPulse.Size = new System.Drawing.Size(59, RENV2);
+            this.l_UpPulse.Size = new System.Drawing.Size(59, 12);
             this.l_UpPulse.TabIndex = 57;
             this.l_UpPulse.Text = "000000000";
             this.l_UpPulse.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1542,7 +1539,7 @@ namespace PCL6115_EV2
             this.label20.BackColor = System.Drawing.Color.Transparent;
             this.label20.Location = new System.Drawing.Point(174, 83);
             this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(32, RENV2);
+            this.label20.Size = new System.Drawing.Size(32, 12);
             this.label20.TabIndex = 56;
             this.label20.Text = "pulse";
             this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1573,7 +1570,7 @@ namespace PCL6115_EV2
             this.label16.BackColor = System.Drawing.Color.Transparent;
             this.label16.Location = new System.Drawing.Point(242, 39);
             this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(MAX_LNG, RENV2);
+            this.label16.Size = new System.Drawing.Size(20, 12);
             this.label16.TabIndex = 53;
             this.label16.Text = "ms";
             this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1583,7 +1580,7 @@ namespace PCL6115_EV2
             this.l_DwTime.BackColor = System.Drawing.Color.Transparent;
             this.l_DwTime.Location = new System.Drawing.Point(272, 184);
             this.l_DwTime.Name = "l_DwTime";
-            this.l_DwTime.Size = new System.Drawing.Size(59, RENV2);
+            this.l_DwTime.Size = new System.Drawing.Size(59, 12);
             this.l_DwTime.TabIndex = 52;
             this.l_DwTime.Text = "0";
             this.l_DwTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1594,7 +1591,7 @@ namespace PCL6115_EV2
             this.label14.BackColor = System.Drawing.Color.Transparent;
             this.label14.Location = new System.Drawing.Point(330, 184);
             this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(MAX_LNG, RENV2);
+            this.label14.Size = new System.Drawing.Size(20, 12);
             this.label14.TabIndex = 51;
             this.label14.Text = "ms";
             this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1604,7 +1601,7 @@ namespace PCL6115_EV2
             this.l_UpTime.BackColor = System.Drawing.Color.Transparent;
             this.l_UpTime.Location = new System.Drawing.Point(97, 184);
             this.l_UpTime.Name = "l_UpTime";
-            this.l_UpTime.Size = new System.Drawing.Size(59, RENV2);
+            this.l_UpTime.Size = new System.Drawing.Size(59, 12);
             this.l_UpTime.TabIndex = 50;
             this.l_UpTime.Text = "0";
             this.l_UpTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1615,7 +1612,7 @@ namespace PCL6115_EV2
             this.label12.BackColor = System.Drawing.Color.Transparent;
             this.label12.Location = new System.Drawing.Point(155, 184);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(MAX_LNG, RENV2);
+            this.label12.Size = new System.Drawing.Size(20, 12);
             this.label12.TabIndex = 49;
             this.label12.Text = "ms";
             this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1625,7 +1622,7 @@ namespace PCL6115_EV2
             this.l_PRFL.BackColor = System.Drawing.Color.Transparent;
             this.l_PRFL.Location = new System.Drawing.Point(9, 162);
             this.l_PRFL.Name = "l_PRFL";
-            this.l_PRFL.Size = new System.Drawing.Size(59, RENV2);
+            this.l_PRFL.Size = new System.Drawing.Size(59, 12);
             this.l_PRFL.TabIndex = 48;
             this.l_PRFL.Text = "0";
             this.l_PRFL.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1636,7 +1633,7 @@ namespace PCL6115_EV2
             this.label10.BackColor = System.Drawing.Color.Transparent;
             this.label10.Location = new System.Drawing.Point(67, 161);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(23, RENV2);
+            this.label10.Size = new System.Drawing.Size(23, 12);
             this.label10.TabIndex = 47;
             this.label10.Text = "pps";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1644,9 +1641,9 @@ namespace PCL6115_EV2
             // l_PRFH
             // 
             this.l_PRFH.BackColor = System.Drawing.Color.Transparent;
-            this.l_PRFH.Location = new System.Drawing.Point(RENV1, 32);
+            this.l_PRFH.Location = new System.Drawing.Point(11, 32);
             this.l_PRFH.Name = "l_PRFH";
-            this.l_PRFH.Size = new System.Drawing.Size(59, RENV2);
+            this.l_PRFH.Size = new System.Drawing.Size(59, 12);
             this.l_PRFH.TabIndex = 46;
             this.l_PRFH.Text = "0";
             this.l_PRFH.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1657,7 +1654,7 @@ namespace PCL6115_EV2
             this.label7.BackColor = System.Drawing.Color.Transparent;
             this.label7.Location = new System.Drawing.Point(69, 31);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(23, RENV2);
+            this.label7.Size = new System.Drawing.Size(23, 12);
             this.label7.TabIndex = 45;
             this.label7.Text = "pps";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1668,7 +1665,7 @@ namespace PCL6115_EV2
             this.label6.BackColor = System.Drawing.Color.Transparent;
             this.label6.Location = new System.Drawing.Point(330, 165);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(MAX_LNG, RENV2);
+            this.label6.Size = new System.Drawing.Size(20, 12);
             this.label6.TabIndex = 44;
             this.label6.Text = "ms";
             // 
@@ -1678,7 +1675,7 @@ namespace PCL6115_EV2
             this.label5.BackColor = System.Drawing.Color.Transparent;
             this.label5.Location = new System.Drawing.Point(155, 165);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(MAX_LNG, RENV2);
+            this.label5.Size = new System.Drawing.Size(20, 12);
             this.label5.TabIndex = 43;
             this.label5.Text = "ms";
             // 
@@ -1688,7 +1685,7 @@ namespace PCL6115_EV2
             this.label2.BackColor = System.Drawing.Color.Transparent;
             this.label2.Location = new System.Drawing.Point(69, 7);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(23, RENV2);
+            this.label2.Size = new System.Drawing.Size(23, 12);
             this.label2.TabIndex = 41;
             this.label2.Text = "pps";
             // 
@@ -1698,16 +1695,16 @@ namespace PCL6115_EV2
             this.label3.BackColor = System.Drawing.Color.Transparent;
             this.label3.Location = new System.Drawing.Point(67, 141);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(23, RENV2);
-            this.label3.TabIndex = FlowH;
+            this.label3.Size = new System.Drawing.Size(23, 12);
+            this.label3.TabIndex = 40;
             this.label3.Text = "pps";
             // 
             // t_DwTime
             // 
             this.t_DwTime.Location = new System.Drawing.Point(267, 162);
-            this.t_DwTime.MaxLength = PRDS;
+            this.t_DwTime.MaxLength = 10;
             this.t_DwTime.Name = "t_DwTime";
-            this.t_DwTime.Size = new System.Drawing.Size(59, ScrolW);
+            this.t_DwTime.Size = new System.Drawing.Size(59, 19);
             this.t_DwTime.TabIndex = 39;
             this.t_DwTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.t_DwTime.TextChanged += new System.EventHandler(this.t_DwTime_TextChanged);
@@ -1717,9 +1714,9 @@ namespace PCL6115_EV2
             // t_UpTime
             // 
             this.t_UpTime.Location = new System.Drawing.Point(93, 162);
-            this.t_UpTime.MaxLength = PRDS;
+            this.t_UpTime.MaxLength = 10;
             this.t_UpTime.Name = "t_UpTime";
-            this.t_UpTime.Size = new System.Drawing.Size(59, ScrolW);
+            this.t_UpTime.Size = new System.Drawing.Size(59, 19);
             this.t_UpTime.TabIndex = 38;
             this.t_UpTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.t_UpTime.TextChanged += new System.EventHandler(this.t_UpTime_TextChanged);
@@ -1741,7 +1738,7 @@ namespace PCL6115_EV2
             this.t_PRFL.Location = new System.Drawing.Point(7, 138);
             this.t_PRFL.MaxLength = 7;
             this.t_PRFL.Name = "t_PRFL";
-            this.t_PRFL.Size = new System.Drawing.Size(59, ScrolW);
+            this.t_PRFL.Size = new System.Drawing.Size(59, 19);
             this.t_PRFL.TabIndex = 35;
             this.t_PRFL.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.t_PRFL.TextChanged += new System.EventHandler(this.t_PRFL_TextChanged);
@@ -1753,7 +1750,7 @@ namespace PCL6115_EV2
             this.t_PRFH.Location = new System.Drawing.Point(7, 4);
             this.t_PRFH.MaxLength = 7;
             this.t_PRFH.Name = "t_PRFH";
-            this.t_PRFH.Size = new System.Drawing.Size(59, ScrolW);
+            this.t_PRFH.Size = new System.Drawing.Size(59, 19);
             this.t_PRFH.TabIndex = 34;
             this.t_PRFH.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.t_PRFH.TextChanged += new System.EventHandler(this.t_PRFH_TextChanged);
@@ -1781,7 +1778,7 @@ namespace PCL6115_EV2
             this.panel9.Controls.Add(this.cb_am);
             this.panel9.Controls.Add(this.l_selam);
             this.panel9.Enabled = false;
-            this.panel9.Location = new System.Drawing.Point(MarkerH, 185);
+            this.panel9.Location = new System.Drawing.Point(30, 185);
             this.panel9.Name = "panel9";
             this.panel9.Size = new System.Drawing.Size(315, 59);
             this.panel9.TabIndex = 5;
@@ -1797,16 +1794,16 @@ namespace PCL6115_EV2
             "Stanby mode"});
             this.cb_am.Location = new System.Drawing.Point(16, 28);
             this.cb_am.Name = "cb_am";
-            this.cb_am.Size = new System.Drawing.Size(265, MAX_LNG);
+            this.cb_am.Size = new System.Drawing.Size(265, 20);
             this.cb_am.TabIndex = 4;
             this.cb_am.SelectedIndexChanged += new System.EventHandler(this.cb_am_SelectedIndexChanged);
             // 
             // l_selam
             // 
             this.l_selam.AutoSize = true;
-            this.l_selam.Location = new System.Drawing.Point(14, RENV1);
+            this.l_selam.Location = new System.Drawing.Point(14, 11);
             this.l_selam.Name = "l_selam";
-            this.l_selam.Size = new System.Drawing.Size(105, RENV2);
+            this.l_selam.Size = new System.Drawing.Size(105, 12);
             this.l_selam.TabIndex = 3;
             this.l_selam.Text = "Select Action mode";
             // 
@@ -1816,7 +1813,7 @@ namespace PCL6115_EV2
             this.panel2.Controls.Add(this.cb_em);
             this.panel2.Controls.Add(this.l_selem);
             this.panel2.Enabled = false;
-            this.panel2.Location = new System.Drawing.Point(MarkerH, 120);
+            this.panel2.Location = new System.Drawing.Point(30, 120);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(315, 59);
             this.panel2.TabIndex = 4;
@@ -1831,16 +1828,16 @@ namespace PCL6115_EV2
             "1-2 phase"});
             this.cb_em.Location = new System.Drawing.Point(16, 28);
             this.cb_em.Name = "cb_em";
-            this.cb_em.Size = new System.Drawing.Size(265, MAX_LNG);
+            this.cb_em.Size = new System.Drawing.Size(265, 20);
             this.cb_em.TabIndex = 4;
             this.cb_em.SelectedIndexChanged += new System.EventHandler(this.cb_em_SelectedIndexChanged);
             // 
             // l_selem
             // 
             this.l_selem.AutoSize = true;
-            this.l_selem.Location = new System.Drawing.Point(14, RENV1);
+            this.l_selem.Location = new System.Drawing.Point(14, 11);
             this.l_selem.Name = "l_selem";
-            this.l_selem.Size = new System.Drawing.Size(123, RENV2);
+            this.l_selem.Size = new System.Drawing.Size(123, 12);
             this.l_selem.TabIndex = 3;
             this.l_selem.Text = "Select Excitation mode";
             // 
@@ -1852,9 +1849,9 @@ namespace PCL6115_EV2
             "Output pulse mode",
             "Excitation mode",
             "Action mode"});
-            this.cb_oth.Location = new System.Drawing.Point(5, MarkerH);
+            this.cb_oth.Location = new System.Drawing.Point(5, 30);
             this.cb_oth.Name = "cb_oth";
-            this.cb_oth.Size = new System.Drawing.Size(282, MAX_LNG);
+            this.cb_oth.Size = new System.Drawing.Size(282, 20);
             this.cb_oth.TabIndex = 0;
             this.cb_oth.SelectedIndexChanged += new System.EventHandler(this.cb_oth_SelectedIndexChanged);
             this.cb_oth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cb_cw_KeyPress);
@@ -1862,9 +1859,9 @@ namespace PCL6115_EV2
             // l_seloth
             // 
             this.l_seloth.AutoSize = true;
-            this.l_seloth.Location = new System.Drawing.Point(8, NumberOfRegTypes);
+            this.l_seloth.Location = new System.Drawing.Point(8, 15);
             this.l_seloth.Name = "l_seloth";
-            this.l_seloth.Size = new System.Drawing.Size(120, RENV2);
+            this.l_seloth.Size = new System.Drawing.Size(120, 12);
             this.l_seloth.TabIndex = 2;
             this.l_seloth.Text = "Select Other operation";
             // 
@@ -1873,7 +1870,7 @@ namespace PCL6115_EV2
             this.panel6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel6.Controls.Add(this.cb_opm);
             this.panel6.Controls.Add(this.l_selopm);
-            this.panel6.Location = new System.Drawing.Point(MarkerH, 55);
+            this.panel6.Location = new System.Drawing.Point(30, 55);
             this.panel6.Name = "panel6";
             this.panel6.Size = new System.Drawing.Size(315, 59);
             this.panel6.TabIndex = 0;
@@ -1893,16 +1890,16 @@ namespace PCL6115_EV2
             "2-pulse mode 2"});
             this.cb_opm.Location = new System.Drawing.Point(16, 28);
             this.cb_opm.Name = "cb_opm";
-            this.cb_opm.Size = new System.Drawing.Size(265, MAX_LNG);
+            this.cb_opm.Size = new System.Drawing.Size(265, 20);
             this.cb_opm.TabIndex = 5;
             this.cb_opm.SelectedIndexChanged += new System.EventHandler(this.cb_opm_SelectedIndexChanged);
             // 
             // l_selopm
             // 
             this.l_selopm.AutoSize = true;
-            this.l_selopm.Location = new System.Drawing.Point(14, RENV1);
+            this.l_selopm.Location = new System.Drawing.Point(14, 11);
             this.l_selopm.Name = "l_selopm";
-            this.l_selopm.Size = new System.Drawing.Size(137, RENV2);
+            this.l_selopm.Size = new System.Drawing.Size(137, 12);
             this.l_selopm.TabIndex = 3;
             this.l_selopm.Text = "Select Output pulse mode";
             // 
@@ -1950,7 +1947,7 @@ namespace PCL6115_EV2
             this.l_message.AutoSize = true;
             this.l_message.Location = new System.Drawing.Point(3, 3);
             this.l_message.Name = "l_message";
-            this.l_message.Size = new System.Drawing.Size(66, RENV2);
+            this.l_message.Size = new System.Drawing.Size(66, 12);
             this.l_message.TabIndex = 1;
             this.l_message.Text = "[ Message ]";
             // 
@@ -2070,7 +2067,7 @@ namespace PCL6115_EV2
             this.p_UsbState.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.p_UsbState.Location = new System.Drawing.Point(140, 2);
             this.p_UsbState.Name = "p_UsbState";
-            this.p_UsbState.Size = new System.Drawing.Size(80, MAX_LNG);
+            this.p_UsbState.Size = new System.Drawing.Size(80, 20);
             this.p_UsbState.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.p_UsbState.TabIndex = 32;
             this.p_UsbState.TabStop = false;
@@ -2093,7 +2090,7 @@ namespace PCL6115_EV2
             this.label8.BackColor = System.Drawing.Color.Transparent;
             this.label8.Location = new System.Drawing.Point(6, 6);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(26, RENV2);
+            this.label8.Size = new System.Drawing.Size(26, 12);
             this.label8.TabIndex = 18;
             this.label8.Text = "CLK";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -2104,7 +2101,7 @@ namespace PCL6115_EV2
             this.label9.BackColor = System.Drawing.Color.Transparent;
             this.label9.Location = new System.Drawing.Point(98, 6);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(27, RENV2);
+            this.label9.Size = new System.Drawing.Size(27, 12);
             this.label9.TabIndex = 17;
             this.label9.Text = "MHz";
             // 
@@ -2113,7 +2110,7 @@ namespace PCL6115_EV2
             this.t_clk.Location = new System.Drawing.Point(36, 3);
             this.t_clk.Name = "t_clk";
             this.t_clk.ReadOnly = true;
-            this.t_clk.Size = new System.Drawing.Size(59, ScrolW);
+            this.t_clk.Size = new System.Drawing.Size(59, 19);
             this.t_clk.TabIndex = 16;
             this.t_clk.Text = "19.6608";
             // 
@@ -2123,7 +2120,7 @@ namespace PCL6115_EV2
             this.p_tool.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.p_tool.Controls.Add(this.p_tool_bar);
             this.p_tool.Controls.Add(this.dg_cur);
-            this.p_tool.Location = new System.Drawing.Point(RENV2, 196);
+            this.p_tool.Location = new System.Drawing.Point(12, 196);
             this.p_tool.Name = "p_tool";
             this.p_tool.Size = new System.Drawing.Size(375, 339);
             this.p_tool.TabIndex = 5;
@@ -2143,9 +2140,9 @@ namespace PCL6115_EV2
             // 
             this.l_ToolBox.AutoSize = true;
             this.l_ToolBox.BackColor = System.Drawing.Color.Transparent;
-            this.l_ToolBox.Location = new System.Drawing.Point(RENV3, 6);
+            this.l_ToolBox.Location = new System.Drawing.Point(13, 6);
             this.l_ToolBox.Name = "l_ToolBox";
-            this.l_ToolBox.Size = new System.Drawing.Size(51, RENV2);
+            this.l_ToolBox.Size = new System.Drawing.Size(51, 12);
             this.l_ToolBox.TabIndex = 65;
             this.l_ToolBox.Text = "Tool Box";
             this.l_ToolBox.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
