@@ -16,10 +16,10 @@ namespace PCL6115_EV2
 
         private void FlowChart_CellMouseMove(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
-            // dg_mouse stays below PRDS during normal browsing. Once it reaches PRDS, a tool is
+            // dg_mouse stays below 10 during normal browsing. Once it reaches 10, a tool is
             // being dragged in from the palette, so only separator rows are highlighted as drop
             // targets. timer1_Tick sets it back to 1 when the left button is released.
-            if (dg_mouse < PRDS)
+            if (dg_mouse < 10)
             {
                 if (DragMode == 0)
                 {
@@ -152,8 +152,7 @@ namespace PCL6115_EV2
                     t_RegNum.Text = COMM[tg, 1].ToString();
 
                     // The low byte of COMM[tg,0] is the combo index. For a REG block the full word
-                    // is MAX_REG plus that index, so this only matches when MAX_REG has a zero low
-                    // byte.
+                    // is 256 plus that index.
                     cb_AddSub.SelectedIndex = (int)(COMM[tg, 0] & 0xFF);
                     t_SubVal.Text = COMM[tg, 2].ToString();
 
@@ -192,9 +191,9 @@ namespace PCL6115_EV2
                     cb_cw.SelectedIndex = pulse_cw[tg];
                     ck_org.Checked = org_ope[tg];
                     cb_PatMode.SelectedIndex = PMODE[tg];
-                    // ErrorType is stored offset by PRDS. Here it is shifted back before being
+                    // ErrorType is stored offset by 10. Here it is shifted back before being
                     // shown.
-                    SetMessErr(ErrorType[tg] - PRDS);
+                    SetMessErr(ErrorType[tg] - 10);
                     break;
                 case 4:         // Output pulse mode
                     // Output pulse mode stores one combo index in the low byte of each of
@@ -310,7 +309,7 @@ namespace PCL6115_EV2
 
             // This is the drop of a new tool from the palette, accepted only onto a separator
             // (odd) row.
-            if (dg_mouse >= PRDS) 
+            if (dg_mouse >= 10) 
             {
 
                 if (e.RowIndex % 2 == 1)
@@ -345,10 +344,10 @@ namespace PCL6115_EV2
                             block = 0;
                             mode = 2;  //ST
                             ToolSel[NextTagNumber] = 0;
-                            // The REG command word is MAX_REG plus the operation index.
-                            // RegTextDraw subtracts MAX_REG again, so MAX_REG here gives operation
+                            // The REG command word is 256 plus the operation index.
+                            // RegTextDraw subtracts 256 again, so 256 here gives operation
                             // 0, "REG = constant".
-                            COMM[NextTagNumber, 0] = (ushort)(MAX_REG);
+                            COMM[NextTagNumber, 0] = 256;
                             break;
 
                         case 1:   // JUMP
@@ -411,7 +410,7 @@ namespace PCL6115_EV2
                             block = 0;
                             mode = 2;  //ST
                             ToolSel[NextTagNumber] = 0;
-                            COMM[NextTagNumber, 0] = (ushort)(MAX_REG);
+                            COMM[NextTagNumber, 0] = 256;
                             break;
 
                     }
@@ -448,7 +447,7 @@ namespace PCL6115_EV2
                             break;
 
                         case 1:
-                            DrawText("Branch", 1, Brushes.Black, iml_flow, 1, 80, NumberOfRegTypes, PRDS);
+                            DrawText("Branch", 1, Brushes.Black, iml_flow, 1, 80, 15, 10);
                             break;
 
                         case 2:
@@ -456,11 +455,11 @@ namespace PCL6115_EV2
                             break;      
 
                         case 3:
-                            DrawText("WAIT 100ms", 0, Brushes.Black, iml_flow, 1, 64, NumberOfRegTypes, MarkerH);
+                            DrawText("WAIT 100ms", 0, Brushes.Black, iml_flow, 1, 64, 15, 30);
                             break;
 
                         case 4:
-                            DrawText("Output pulse mode", 0, Brushes.Black, iml_flow, 1, 50, NumberOfRegTypes, FlowH);
+                            DrawText("Output pulse mode", 0, Brushes.Black, iml_flow, 1, 50, 15, 40);
                             break;
                     }
                     if (SelRow > 0)
@@ -527,7 +526,7 @@ namespace PCL6115_EV2
                                     break;
                                 case 1:     //picture(label)
                                     JumpTextDraw();
-                                    DrawText(LABEL_J[SelTag], 0, Brushes.Black, iml_jmp, 2, MAX_LNG, NumberOfRegTypes, 100);
+                                    DrawText(LABEL_J[SelTag], 0, Brushes.Black, iml_jmp, 2, 20, 15, 100);
                                     break;
                                 case 2:
                                     WaitTextDraw();
@@ -545,7 +544,7 @@ namespace PCL6115_EV2
 
                             if (LABEL_S[TagWork] != "")
                             {
-                                DrawText(LABEL_S[TagWork], 1, Brushes.Black, iml_jmp, 0, 4, NumberOfRegTypes, 100);
+                                DrawText(LABEL_S[TagWork], 1, Brushes.Black, iml_jmp, 0, 4, 15, 100);
                             }
                             else
                             {
@@ -625,7 +624,7 @@ namespace PCL6115_EV2
 
             //--------------------------    マウスイジェクト
 
-            if (dg_mouse >= PRDS)
+            if (dg_mouse >= 10)
             {
                 // The palette drag is ended when the left button is seen released, even if the
                 // release happened outside the grid.
@@ -639,9 +638,9 @@ namespace PCL6115_EV2
 
             if (OnDevice == true)
             {
-                // While TimerFlag is PRDS the board is running. When the low four bits of MSTS
+                // While TimerFlag is 10 the board is running. When the low four bits of MSTS
                 // read 8, the button text goes back and polling stops.
-                if (TimerFlag == PRDS)// 動作
+                if (TimerFlag == 10)// 動作
                 {
                     ftStatus = hAPCL.Read_STATUS(ref MSTS_d, ref SSTS_d);
                     if ((MSTS_d & 0x0F) == 8)
@@ -655,7 +654,7 @@ namespace PCL6115_EV2
                     // Each request queues its register writes into one buffer, using step as the
                     // running write position that starts at 0, and sends them in a single USB
                     // transfer.
-                    if (TimerFlag == RENV1)
+                    if (TimerFlag == 11)
                     {
                         step = 0;
                         hAPCL.Write_REG_PileUp(PCL_REG_D[SelTag, 0], 1, hAPCL.WPRMV, ref step);
@@ -670,14 +669,14 @@ namespace PCL6115_EV2
                         // all the pattern registers.
                         hAPCL.Write_COM_PileUp(1, (byte)PCL_REG_D[SelTag, 14], ref step);
                         ftStatus = hAPCL.SendUsb(ref step);
-                        TimerFlag = PRDS;
+                        TimerFlag = 10;
                     }
-                    if (TimerFlag == RENV2)
+                    if (TimerFlag == 12)
                     {
                         step = 0;
                         hAPCL.Write_COM_PileUp(1, 73, ref step);
                         ftStatus = hAPCL.SendUsb(ref step);
-                        TimerFlag = PRDS;
+                        TimerFlag = 10;
                     }
                     // Request 1001 writes a fixed environment setup and the default PRMG/PRMD
                     // values, then goes idle without waiting for status.
@@ -839,9 +838,9 @@ namespace PCL6115_EV2
 
                 case 100:
                     si = ToolSel[Convert.ToInt32(FlowChart[0, RowIndexWork].Tag)];
-                    // When iml_num is not 1, the key is shifted by PRDS. With PRDS 10, a JUMP
-                    // (type 1) then gives 11, the red jump image.
-                    if (iml_num != 1) si += PRDS;
+                    // When iml_num is not 1, the key is shifted by 10, so a JUMP (type 1) then
+                    // gives 11, the red jump image.
+                    if (iml_num != 1) si += 10;
                     switch (si)
                     {
                         case 0:
@@ -939,7 +938,7 @@ namespace PCL6115_EV2
         //--------- ラベル 文字 描写 -----------
         private void LabelTextDraw(string str)
         {
-            DrawText(str, 1, Brushes.Black, iml_jmp, 0, 4, NumberOfRegTypes, 100);
+            DrawText(str, 1, Brushes.Black, iml_jmp, 0, 4, 15, 100);
         }
 
         //-------------- ラベル ---------------
@@ -975,10 +974,10 @@ namespace PCL6115_EV2
         private void RegTextDraw()
         {
             string str; string str2;
-            // The command word minus MAX_REG gives the operation: 0 is a constant, 1 and 2 are
+            // The command word minus 256 gives the operation: 0 is a constant, 1 and 2 are
             // register plus or minus register, 3 and 4 are register plus or minus constant.
             // Anything else is drawn as "ERROR".
-            int reg_comm = (int)(COMM[SelTag, 0] - MAX_REG);
+            int reg_comm = COMM[SelTag, 0] - 256;
 
             switch (reg_comm)
             {
@@ -1083,7 +1082,7 @@ namespace PCL6115_EV2
         {
             // The command word is rebuilt from the combo index. The panel for the chosen operation
             // is then enabled: a constant, a second register, or an add/sub value.
-            if (!SetFlag) COMM[SelTag, 0] = (ushort)(MAX_REG + cb_AddSub.SelectedIndex);
+            if (!SetFlag) COMM[SelTag, 0] = (ushort)(256 + cb_AddSub.SelectedIndex);
 
             if (cb_AddSub.SelectedIndex == 0)
             {
@@ -1238,7 +1237,7 @@ namespace PCL6115_EV2
                     picImageN = 1;
                     break;
             }
-            DrawText(str, 1, Brushes.Black, iml_flow, 1, a, NumberOfRegTypes, PRDS);
+            DrawText(str, 1, Brushes.Black, iml_flow, 1, a, 15, 10);
             // Unconditional branches draw the connector below the block with image 1, the red
             // connector set for new jumps. All other cases use image 0.
             FlowChart[1, RowIndexWork + 1].Value = iml_tate.Images[picImageN];

@@ -815,7 +815,7 @@ namespace PCL6115_EV2
 
 		private void dg_cur_MouseEnter(object sender, EventArgs e)
 		{
-			if (this.dg_mouse < PRDS)
+			if (this.dg_mouse < 10)
 			{
 				this.dg_mouse = 1;
 			}
@@ -847,9 +847,9 @@ namespace PCL6115_EV2
 					this.dg_cur.Rows[e.RowIndex].Cells[1].Style.BackColor = Color.LemonChiffon;
 				}
 			}
-			else if (this.dg_mouse == PRDS)
+			else if (this.dg_mouse == 10)
 			{
-				this.dg_mouse = RENV1;
+				this.dg_mouse = 11;
 				this.dg_cur.ClearSelection();
 			}
 		}
@@ -901,7 +901,7 @@ namespace PCL6115_EV2
 			if (this.MousePT >= 0)
 			{
 				this.cusel = this.MousePT;
-				this.dg_mouse = PRDS;
+				this.dg_mouse = 10;
 				this.dg_cur.Rows[this.MousePT].Cells[0].Style.BackColor = Color.LemonChiffon;
 				this.dg_cur.Rows[this.MousePT].Cells[1].Style.BackColor = Color.LemonChiffon;
 			}

@@ -69,7 +69,7 @@ namespace PCL6115_EV2
 						lbel_num ++;
 					}
 					else {
-						ErrorMess( i, mess_str[Lng, RENV1], ref fin_jmp, ref errorL );
+						ErrorMess( i, mess_str[Lng, 11], ref fin_jmp, ref errorL );
 					}
 				}
 			}
@@ -110,10 +110,10 @@ namespace PCL6115_EV2
 						UseReg[COMM[tag,1]] = true;		// REG比較の分岐
 					}
 					if( LABEL_J[tag] == "" ){
-						ErrorMess( i, mess_str[Lng, RENV2], ref fin_jmp, ref errorL );
+						ErrorMess( i, mess_str[Lng, 12], ref fin_jmp, ref errorL );
 					}
 					else if( LABEL_S[tag] == LABEL_J[tag] ){
-						ErrorMess( i, mess_str[Lng, RENV3], ref fin_jmp, ref errorL );
+						ErrorMess( i, mess_str[Lng, 13], ref fin_jmp, ref errorL );
 					}
 					else {
 						// errorF is reused here as a found flag, so the block counter from the
@@ -164,7 +164,7 @@ namespace PCL6115_EV2
 					case	17:
 						break;
 					}
-					ErrorMess( i, mess_str[Lng, NumberOfRegTypes], ref fin_jmp, ref errorL );
+					ErrorMess( i, mess_str[Lng, 15], ref fin_jmp, ref errorL );
 				}
 
 			}
@@ -417,7 +417,7 @@ namespace PCL6115_EV2
 					// The wait ends only when TimerFlag is set to 0 by code outside this loop.
 					// SelTag is set to this step while it waits and restored afterwards.
 					ope3 = SelTag;
-					TimerFlag = RENV1;
+					TimerFlag = 11;
 					while( TimerFlag != 0 ){
 						SelTag = Convert.ToInt32(FlowChart[0,ROWr[lcnt]].Tag);
 						System.Windows.Forms.Application.DoEvents();
@@ -469,7 +469,7 @@ namespace PCL6115_EV2
 					ope3 = SelTag;
 					ope2 = RowIndexWork;
 					for( lg = 0; COMMr[lg,0] != 65535; lg ++ ){
-						if( (COMMr[lg,0] & 0xff00) == MAX_REG && COMMr[lg,1] == COMMr[lcnt,1] ){
+						if( (COMMr[lg,0] & 0xff00) == 256 && COMMr[lg,1] == COMMr[lcnt,1] ){
 							// ROWr gives the grid row of the step.
 							RowIndexWork = ROWr[lg];
 							SelTag = TAGr[lg];
@@ -571,16 +571,16 @@ namespace PCL6115_EV2
 							LOOP = COMMr[lcnt,2]; 	// ⊿
 				            switch( LOOP ){
 							case 0:
-					    		hAPCL.Write_COM_PileUp(1, ScrolW, ref STACK);
-					    		hAPCL.Write_COM_PileUp(1, MAX_LNG, ref STACK);		// READ
+					    		hAPCL.Write_COM_PileUp(1, 19, ref STACK);
+					    		hAPCL.Write_COM_PileUp(1, 20, ref STACK);		// READ
 								break;
 							case 1:
-					    		hAPCL.Write_COM_PileUp(1, ScrolW, ref STACK);
+					    		hAPCL.Write_COM_PileUp(1, 19, ref STACK);
 					    		hAPCL.Write_COM_PileUp(1, 28, ref STACK);
 								break;
 							case 2:
 					    		hAPCL.Write_COM_PileUp(1, 27, ref STACK);
-					    		hAPCL.Write_COM_PileUp(1, MAX_LNG, ref STACK);		// READ
+					    		hAPCL.Write_COM_PileUp(1, 20, ref STACK);		// READ
 								break;
 							}
 							break;
@@ -596,7 +596,7 @@ namespace PCL6115_EV2
 								break;
 							case 1:
 					    		hAPCL.Write_COM_PileUp(1, 21, ref STACK);		//P動作指令
-					    		hAPCL.Write_COM_PileUp(1, MarkerH, ref STACK);	//原点復
+					    		hAPCL.Write_COM_PileUp(1, 30, ref STACK);	//原点復
 					    		hAPCL.Write_COM_PileUp(1, 23, ref STACK);		//取込M動作指令
 								break;
 							case 2:
@@ -693,7 +693,7 @@ namespace PCL6115_EV2
 			FlowStop = true;
 			// Besides stopping the flow, this also sets TimerFlag, which is the value the clock
 			// wait loop polls.
-			TimerFlag = RENV2;			// Stop
+			TimerFlag = 12;			// Stop
 			StepFlag = 2;
 		}
 		//*******************************************************

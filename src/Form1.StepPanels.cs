@@ -17,7 +17,7 @@ namespace PCL6115_EV2 {
                 panel5.Enabled = true;
             // Jump step command codes are 512 plus the selector index; wait steps use 768 and
             // other steps use 1024. The drawing routines subtract the same base.
-            COMM[SelTag, 0] = (ushort)(512 + (cb_JumpSel.SelectedIndex & NumberOfRegTypes));
+            COMM[SelTag, 0] = (ushort)(512 + (cb_JumpSel.SelectedIndex & 0x0F));
             ChangeJmpText();
         }
 
@@ -53,7 +53,7 @@ namespace PCL6115_EV2 {
         }
 
         private void BranchTextDraw(string str) {
-            DrawText(str, 0, Brushes.Black, iml_jmp, 2, MAX_LNG, NumberOfRegTypes, 100);
+            DrawText(str, 0, Brushes.Black, iml_jmp, 2, 20, 15, 100);
         }
 
         private void c_jump_label_TextChanged(object sender, EventArgs e) {
@@ -103,7 +103,7 @@ namespace PCL6115_EV2 {
                 width = 80;
                 break;
             }
-            DrawText(str, 0, Brushes.Black, iml_flow, 1, width, NumberOfRegTypes, MarkerH);
+            DrawText(str, 0, Brushes.Black, iml_flow, 1, width, 15, 30);
         }
         private void ChangeWaitText() {
             WaitTextDraw();
@@ -118,7 +118,7 @@ namespace PCL6115_EV2 {
                 panel7.Enabled = false;
                 panel8.Enabled = true;
             }
-            COMM[SelTag, 0] = (ushort)(768 + (cb_Sel.SelectedIndex & NumberOfRegTypes));
+            COMM[SelTag, 0] = (ushort)(768 + (cb_Sel.SelectedIndex & 0x0F));
             ChangeWaitText();
         }
 
@@ -453,9 +453,9 @@ namespace PCL6115_EV2 {
             if (ErrFlag == 0) {
                 ErrorType[SelTag] = 0;
             } else {
-                // Pattern errors are offset by PRDS so that they do not collide with other error
+                // Pattern errors are offset by 10 so that they do not collide with other error
                 // codes in ErrorType.
-                ErrorType[SelTag] = ErrFlag + PRDS;
+                ErrorType[SelTag] = ErrFlag + 10;
             }
             DispRegs(SelTag);
         }
@@ -465,7 +465,7 @@ namespace PCL6115_EV2 {
             // The mode also selects the command byte in slot 14 and which speed and time fields
             // are shown. Mode 0 uses only PRFL, mode 1 only PRFH, and modes 2 and above use all of
             // them.
-            PMODE[SelTag] = cb_PatMode.SelectedIndex & NumberOfRegTypes;
+            PMODE[SelTag] = cb_PatMode.SelectedIndex & 0x0F;
             if (PMODE[SelTag] < 2) {
                 SetPATTextView(false);
                 if (PMODE[SelTag] == 0) {
@@ -604,7 +604,7 @@ namespace PCL6115_EV2 {
                 width = 70;
                 break;
             }
-            DrawText(str, 0, Brushes.Black, iml_flow, 1, width, NumberOfRegTypes, FlowH);
+            DrawText(str, 0, Brushes.Black, iml_flow, 1, width, 15, 40);
         }
 
         // その他のコマンドの表示の更新
@@ -627,20 +627,20 @@ namespace PCL6115_EV2 {
                 panel2.Enabled = false;
                 panel9.Enabled = true;
             }
-            COMM[SelTag, 0] = (ushort)(1024 + (cb_oth.SelectedIndex & NumberOfRegTypes));
+            COMM[SelTag, 0] = (ushort)(1024 + (cb_oth.SelectedIndex & 0x0F));
             ChangeOtherText();
         }
 
         private void cb_opm_SelectedIndexChanged(object sender, EventArgs e) {
-            COMM[SelTag, 1] = (ushort)(cb_opm.SelectedIndex & NumberOfRegTypes);
+            COMM[SelTag, 1] = (ushort)(cb_opm.SelectedIndex & 0x0F);
         }
 
         private void cb_em_SelectedIndexChanged(object sender, EventArgs e) {
-            COMM[SelTag, 2] = (ushort)(cb_em.SelectedIndex & NumberOfRegTypes);
+            COMM[SelTag, 2] = (ushort)(cb_em.SelectedIndex & 0x0F);
         }
 
         private void cb_am_SelectedIndexChanged(object sender, EventArgs e) {
-            COMM[SelTag, 3] = (ushort)(cb_am.SelectedIndex & NumberOfRegTypes);
+            COMM[SelTag, 3] = (ushort)(cb_am.SelectedIndex & 0x0F);
         }
 
         private void t_PRFH_KeyDown(object sender, KeyEventArgs e) {
@@ -857,13 +857,13 @@ namespace PCL6115_EV2 {
             SelTag = NextTagNumber;
             switch (ToolSel_back) {
             case 0: RegTextDraw(); break;
-            case 1: JumpTextDraw(); DrawText(LABEL_J[SelTag], 0, Brushes.Black, iml_jmp, 2, MAX_LNG, NumberOfRegTypes, 100); break;
+            case 1: JumpTextDraw(); DrawText(LABEL_J[SelTag], 0, Brushes.Black, iml_jmp, 2, 20, 15, 100); break;
             case 2: WaitTextDraw(); break;
             case 3: PatternCreationTextDraw(); break;
             case 4: OtherTextDraw(); break;
             }
             if (LABEL_S[SelTag] != "") {
-                DrawText(LABEL_S[SelTag], 1, Brushes.Black, iml_jmp, 0, 4, NumberOfRegTypes, 100);
+                DrawText(LABEL_S[SelTag], 1, Brushes.Black, iml_jmp, 0, 4, 15, 100);
                 if (CheckLabel(LABEL_S[SelTag]) < 0) InsLabel(LABEL_S[SelTag]); // a cut label goes back into the list
             } else {
                 FlowChart[0, RowIndexWork].Value = iml_jmp.Images[2]; //スタート＆ジャンプとかのポイントの表示
@@ -895,9 +895,9 @@ namespace PCL6115_EV2 {
                 if (b_go.Text == mpro_str[Lng, 1]) {
                     b_go.Text = mpro_str[Lng, 2];
                     CheckWindowsEvent();
-                    TimerFlag = RENV1;  // リピートラン
+                    TimerFlag = 11;  // リピートラン
                 } else {
-                    TimerFlag = RENV2; // フルラン
+                    TimerFlag = 12; // フルラン
                 }
             }
         }

@@ -365,7 +365,7 @@ namespace PCL6115_EV2
                 message_num = FTDI_Open();
                 if (message_num == 6)
                 {
-                    MessageBox.Show(mess_str[Lng, PRDS], "Error");
+                    MessageBox.Show(mess_str[Lng, 10], "Error");
                 }
             }
             else
