@@ -12,8 +12,8 @@ namespace PCL6115_EV2
 		private void LoadMenuString(int LType)
 		{
 			string text;
-			int num = 0;
-			int num2 = 0;
+			int section = 0;
+			int entry = 0;
 			StreamReader streamReader = null;
 			try
 			{
@@ -23,7 +23,7 @@ namespace PCL6115_EV2
 				}
 				else
 				{
-					streamReader = new StreamReader(Form1.LanguageFile[PCL6115_EV2.Form1.LanguageNumber], Encoding.Default);
+					streamReader = new StreamReader(Form1.LanguageFile[Form1.LanguageNumber], Encoding.Default);
 					do
 					{
 						text = streamReader.ReadLine();
@@ -37,10 +37,9 @@ namespace PCL6115_EV2
 				{
 					if (text != "" && text[0] != '#' && text[0] != 'M')
 					{
-						int num3 = num;
-						if (num3 <= 8)
+						if (section <= 8)
 						{
-							switch (num3)
+							switch (section)
 							{
 							case 0:
 							{
@@ -48,17 +47,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.menu_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.menu_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.menu_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.menu_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.menu_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.menu_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 1:
@@ -67,17 +66,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.butt_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.butt_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.butt_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.butt_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.butt_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.butt_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 2:
@@ -86,17 +85,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.Flow_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.Flow_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.Flow_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.Flow_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.Flow_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.Flow_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 3:
@@ -105,17 +104,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.tool_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.tool_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.tool_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.tool_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.tool_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.tool_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 4:
@@ -124,17 +123,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.prop_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.prop_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.prop_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.prop_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.prop_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.prop_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 5:
@@ -143,17 +142,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.rpro_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.rpro_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.rpro_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.rpro_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.rpro_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.rpro_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 6:
@@ -162,17 +161,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.jpro_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.jpro_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.jpro_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.jpro_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.jpro_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.jpro_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 7:
@@ -181,17 +180,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.wpro_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.wpro_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.wpro_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.wpro_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.wpro_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.wpro_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 8:
@@ -200,24 +199,24 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.mpro_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.mpro_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.mpro_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.mpro_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.mpro_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.mpro_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							}
 						}
 						else
 						{
-							switch (num3)
+							switch (section)
 							{
 							case 9:
 							{
@@ -225,17 +224,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.pepr_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.pepr_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.pepr_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.pepr_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.pepr_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.pepr_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 10:
@@ -244,17 +243,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.opro_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.opro_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.opro_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.opro_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.opro_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.opro_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 11:
@@ -263,17 +262,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.mess_str[0, num2] = this.NextLangage(streamReader, i, text);
-										this.mess_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.mess_str[0, entry] = this.NextLangage(streamReader, i, text);
+										this.mess_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.mess_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.mess_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 12:
@@ -282,17 +281,17 @@ namespace PCL6115_EV2
 								{
 									if (LType == 0)
 									{
-										this.mess_sav[0, num2] = this.NextLangage(streamReader, i, text);
-										this.mess_sav[1, num2++] = this.NextLangage(streamReader, 999, text);
+										this.mess_sav[0, entry] = this.NextLangage(streamReader, i, text);
+										this.mess_sav[1, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 									else
 									{
 										this.NextLangage(streamReader, i, text);
-										this.mess_sav[2, num2++] = this.NextLangage(streamReader, 999, text);
+										this.mess_sav[2, entry++] = this.NextLangage(streamReader, 999, text);
 									}
 								}
-								num2 = 0;
-								num++;
+								entry = 0;
+								section++;
 								continue;
 							}
 							case 13:
@@ -304,17 +303,17 @@ namespace PCL6115_EV2
 							{
 								if (LType == 0)
 								{
-									this.popm_str[0, num2] = this.NextLangage(streamReader, i, text);
-									this.popm_str[1, num2++] = this.NextLangage(streamReader, 999, text);
+									this.popm_str[0, entry] = this.NextLangage(streamReader, i, text);
+									this.popm_str[1, entry++] = this.NextLangage(streamReader, 999, text);
 								}
 								else
 								{
 									this.NextLangage(streamReader, i, text);
-									this.popm_str[2, num2++] = this.NextLangage(streamReader, 999, text);
+									this.popm_str[2, entry++] = this.NextLangage(streamReader, 999, text);
 								}
 							}
-							num2 = 0;
-							num++;
+							entry = 0;
+							section++;
 						}
 					}
 				}
@@ -353,20 +352,20 @@ namespace PCL6115_EV2
 				this.language_B.Text = this.menu_str[lng, num++];
 				if (Form1.LanguageCounts > 2)
 				{
-					ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)this.menuStrip1.Items[2];
-					ToolStripMenuItem toolStripMenuItem2 = (ToolStripMenuItem)toolStripMenuItem.DropDownItems[0];
+					ToolStripMenuItem otherMenu = (ToolStripMenuItem)this.menuStrip1.Items[2];
+					ToolStripMenuItem languageMenu = (ToolStripMenuItem)otherMenu.DropDownItems[0];
 					for (int i = 2; i < Form1.LanguageCounts; i++)
 					{
-						int num2;
-						if (i != PCL6115_EV2.Form1.LanguageNumber && lng == 2)
+						int column;
+						if (i != Form1.LanguageNumber && lng == 2)
 						{
-							num2 = 1;
+							column = 1;
 						}
 						else
 						{
-							num2 = lng;
+							column = lng;
 						}
-						toolStripMenuItem2.DropDownItems[i].Text = Form1.ALng_str[num2, i];
+						languageMenu.DropDownItems[i].Text = Form1.ALng_str[column, i];
 					}
 				}
 				this.versionVToolStripMenuItem.Text = this.menu_str[lng, num++];
@@ -487,41 +486,41 @@ namespace PCL6115_EV2
 			try
 			{
 				streamReader = new StreamReader("PCL6115_EV2.ini", Encoding.GetEncoding("shift_jis"));
-				string text = streamReader.ReadLine();
-				if (text[0] == 'A')
+				string line = streamReader.ReadLine();
+				if (line[0] == 'A')
 				{
 					this.Lng = 0;
 					this.language_A.Checked = true;
 					this.language_B.Checked = false;
-					PCL6115_EV2.Form1.LanguageNumber = 0;
+					Form1.LanguageNumber = 0;
 				}
-				else if (text[0] == 'B')
+				else if (line[0] == 'B')
 				{
 					this.Lng = 1;
 					this.language_A.Checked = false;
 					this.language_B.Checked = true;
-					PCL6115_EV2.Form1.LanguageNumber = 1;
+					Form1.LanguageNumber = 1;
 				}
 				else
 				{
-					string text2 = "";
-					for (int i = 0; i < text.Length; i++)
+					string name = "";
+					for (int i = 0; i < line.Length; i++)
 					{
-						if (text[i] == ' ')
+						if (line[i] == ' ')
 						{
 							break;
 						}
-						text2 += text[i];
+						name += line[i];
 					}
-					PCL6115_EV2.Form1.LanguageNumber = -1;
-					for (int i = 2; i < PCL6115_EV2.Form1.LanguageCounts; i++)
+					Form1.LanguageNumber = -1;
+					for (int i = 2; i < Form1.LanguageCounts; i++)
 					{
-						if (text2 == PCL6115_EV2.Form1.Language[i])
+						if (name == Form1.Language[i])
 						{
-							PCL6115_EV2.Form1.LanguageNumber = i;
+							Form1.LanguageNumber = i;
 						}
 					}
-					if (PCL6115_EV2.Form1.LanguageNumber > 1)
+					if (Form1.LanguageNumber > 1)
 					{
 						this.LoadMenuString(1);
 						this.Lng = 2;
@@ -535,20 +534,18 @@ namespace PCL6115_EV2
 						this.language_B.Checked = false;
 					}
 				}
-				ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)this.menuStrip1.Items[2];
-				ToolStripMenuItem toolStripMenuItem2 = (ToolStripMenuItem)toolStripMenuItem.DropDownItems[0];
-				foreach (ToolStripMenuItem toolStripMenuItem3 in this.language_SEL.DropDownItems)
+				foreach (ToolStripMenuItem item in this.language_SEL.DropDownItems)
 				{
-					int num = Convert.ToInt32(toolStripMenuItem3.Tag);
-					if (num > 1)
+					int tag = Convert.ToInt32(item.Tag);
+					if (tag > 1)
 					{
-						if (num == PCL6115_EV2.Form1.LanguageNumber)
+						if (tag == Form1.LanguageNumber)
 						{
-							toolStripMenuItem3.Checked = true;
+							item.Checked = true;
 						}
 						else
 						{
-							toolStripMenuItem3.Checked = false;
+							item.Checked = false;
 						}
 					}
 				}
@@ -575,7 +572,7 @@ namespace PCL6115_EV2
 			}
 			else if (this.Lng == 2)
 			{
-				streamWriter.WriteLine(Form1.Language[PCL6115_EV2.Form1.LanguageNumber] + "  is selected.");
+				streamWriter.WriteLine(Form1.Language[Form1.LanguageNumber] + "  is selected.");
 			}
 			else
 			{
@@ -589,30 +586,30 @@ namespace PCL6115_EV2
 		{
 			Form1.Language[0] = "A";
 			Form1.Language[1] = "B";
-			string text = Directory.GetCurrentDirectory();
-			string[] files = Directory.GetFiles(text, "*.lng", SearchOption.AllDirectories);
-			ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)this.menuStrip1.Items[2];
-			ToolStripMenuItem toolStripMenuItem2 = (ToolStripMenuItem)toolStripMenuItem.DropDownItems[0];
+			string folder = Directory.GetCurrentDirectory();
+			string[] files = Directory.GetFiles(folder, "*.lng", SearchOption.AllDirectories);
+			ToolStripMenuItem otherMenu = (ToolStripMenuItem)this.menuStrip1.Items[2];
+			ToolStripMenuItem languageMenu = (ToolStripMenuItem)otherMenu.DropDownItems[0];
 			for (int i = 0; i < files.Length; i++)
 			{
 				StreamReader streamReader = new StreamReader(files[i], Encoding.Default);
-				string text2;
-				while ((text2 = streamReader.ReadLine()) != null)
+				string line;
+				while ((line = streamReader.ReadLine()) != null)
 				{
-					if (text2 == "[Language]")
+					if (line == "[Language]")
 					{
-						string text3 = " (&" + Form1.LanguageCounts.ToString() + ")";
-						text2 = streamReader.ReadLine();
-						Form1.ALng_str[0, Form1.LanguageCounts] = text2.Substring(2, text2.Length - 2) + text3;
-						text2 = streamReader.ReadLine();
-						Form1.ALng_str[1, Form1.LanguageCounts] = text2.Substring(2, text2.Length - 2) + text3;
-						text2 = streamReader.ReadLine();
-						Form1.Language[Form1.LanguageCounts] = text2.Substring(2, text2.Length - 2);
-						Form1.ALng_str[2, Form1.LanguageCounts] = Form1.Language[Form1.LanguageCounts] + text3;
+						string accessKey = " (&" + Form1.LanguageCounts.ToString() + ")";
+						line = streamReader.ReadLine();
+						Form1.ALng_str[0, Form1.LanguageCounts] = line.Substring(2, line.Length - 2) + accessKey;
+						line = streamReader.ReadLine();
+						Form1.ALng_str[1, Form1.LanguageCounts] = line.Substring(2, line.Length - 2) + accessKey;
+						line = streamReader.ReadLine();
+						Form1.Language[Form1.LanguageCounts] = line.Substring(2, line.Length - 2);
+						Form1.ALng_str[2, Form1.LanguageCounts] = Form1.Language[Form1.LanguageCounts] + accessKey;
 						Form1.LanguageFile[Form1.LanguageCounts] = files[i];
-						text2 = Form1.Language[Form1.LanguageCounts] + " (&" + Form1.LanguageCounts.ToString() + ")";
-						toolStripMenuItem2.DropDownItems.Add(text2, null, new EventHandler(this.language_A_Click));
-						toolStripMenuItem2.DropDownItems[Form1.LanguageCounts].Tag = Form1.LanguageCounts;
+						line = Form1.Language[Form1.LanguageCounts] + " (&" + Form1.LanguageCounts.ToString() + ")";
+						languageMenu.DropDownItems.Add(line, null, new EventHandler(this.language_A_Click));
+						languageMenu.DropDownItems[Form1.LanguageCounts].Tag = Form1.LanguageCounts;
 						Form1.LanguageCounts++;
 						break;
 					}
@@ -711,8 +708,8 @@ namespace PCL6115_EV2
 			this.dg_cur.ClearSelection();
 			this.p_tool.Visible = true;
 			this.IniEnd = 1;
-			int pageNum = this.FTDI_Open();
-			this.p_UsbState.Image = this.iml_flow.Images[pageNum];
+			int message_num = this.FTDI_Open();
+			this.p_UsbState.Image = this.iml_flow.Images[message_num];
 			this.ChangeMenuString(this.Lng);
 			this.timer1.Start();
 			this.TimerFlag = 1001;
@@ -746,8 +743,7 @@ namespace PCL6115_EV2
 
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			int num = this.SoftwareExit();
-			if (num == 0)
+			if (this.SoftwareExit() == 0)
 			{
 				this.FTDI_Close();
 				return;
@@ -757,8 +753,8 @@ namespace PCL6115_EV2
 
 		private void p_UsbState_Click(object sender, EventArgs e)
 		{
-			int num = this.FTDI_OpenClose();
-			if (num == 7)
+			int message_num = this.FTDI_OpenClose();
+			if (message_num == 7)
 			{
 				this.TimerFlag = 1001;
 				while (this.TimerFlag == 1001)
@@ -766,7 +762,7 @@ namespace PCL6115_EV2
 					Application.DoEvents();
 				}
 			}
-			this.p_UsbState.Image = this.iml_flow.Images[num];
+			this.p_UsbState.Image = this.iml_flow.Images[message_num];
 		}
 
 		private void Form1_Resize(object sender, EventArgs e)
@@ -861,20 +857,19 @@ namespace PCL6115_EV2
 
 		private void dg_cur_MouseDown(object sender, MouseEventArgs e)
 		{
-			int mousePT = this.MousePT;
-			if (mousePT != 0)
+			if (this.MousePT != 0)
 			{
-				if (mousePT != 1)
+				if (this.MousePT != 1)
 				{
-					if (mousePT != 2)
+					if (this.MousePT != 2)
 					{
-						if (mousePT != 3)
+						if (this.MousePT != 3)
 						{
-							if (mousePT == 4)
+							if (this.MousePT == 4)
 							{
 								base.Cursor = this.CR_OTH;
 							}
-							else if (mousePT == 5)
+							else if (this.MousePT == 5)
 							{
 								base.Cursor = Cursors.Default;
 							}
@@ -917,7 +912,6 @@ namespace PCL6115_EV2
 
 		private void PaintCell(int RowWork, Color col)
 		{
-			int num = Convert.ToInt32(this.FlowChart[0, RowWork].Tag);
 			this.FlowChart.Rows[RowWork].Cells[0].Style.BackColor = col;
 			this.FlowChart.Rows[RowWork].Cells[1].Style.BackColor = col;
 			this.FlowChart.Rows[RowWork].Cells[2].Style.BackColor = col;
