@@ -72,7 +72,6 @@ namespace PCL6115_EV2
         /// pictures rather than flow shapes, so inserting an image earlier in the list shifts them.
         /// </summary>
         private System.Windows.Forms.ImageList iml_flow;
-        private System.Windows.Forms.Panel p_message;
         private System.Windows.Forms.Button bt_up;
         private System.Windows.Forms.TextBox t_RegNum;
         private System.Windows.Forms.Label label13;

@@ -86,7 +86,7 @@ namespace PCL6115_EV2
                                     {
                                         for (j = 0; j < NumberOfRegTypes; j++)
                                         {
-                                            PCL_REG_D[i, j] = (UInt32)bw.ReadUInt32();
+                                            PCL_REG_D[i, j] = bw.ReadUInt32();
                                         }
                                         l--;
                                     }

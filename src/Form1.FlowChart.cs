@@ -6,8 +6,6 @@ using FTD2XX_NET;     //外部関数使用宣言
 using System.Resources;
 using PCL6115_EV2.Properties;
 
-using System.Resources;
-
 namespace PCL6115_EV2
 {
     public partial class Form1 : System.Windows.Forms.Form
@@ -198,16 +196,16 @@ namespace PCL6115_EV2
                 case 4:         // Output pulse mode
                     // Output pulse mode stores one combo index in the low byte of each of
                     // COMM[tg,0..3]. COMM[tg,0] is created as 1024, whose low byte is 0.
-                    buf = (int)(COMM[tg, 0] & 0xFF) - 0;
+                    buf = (int)(COMM[tg, 0] & 0xFF);
                     cb_oth.SelectedIndex = buf;
 
-                    buf = (int)(COMM[tg, 1] & 0xFF) - 0;
+                    buf = (int)(COMM[tg, 1] & 0xFF);
                     cb_opm.SelectedIndex = buf;
 
-                    buf = (int)(COMM[tg, 2] & 0xFF) - 0;
+                    buf = (int)(COMM[tg, 2] & 0xFF);
                     cb_em.SelectedIndex = buf;
 
-                    buf = (int)(COMM[tg, 3] & 0xFF) - 0;
+                    buf = (int)(COMM[tg, 3] & 0xFF);
                     cb_am.SelectedIndex = buf;
                     break;
                 default:        // others
@@ -337,7 +335,6 @@ namespace PCL6115_EV2
 
                     int rimg = 0;
                     int mode = 0;
-                    int ncol = 1;
                     switch (PlotSeqSel)
                     {
                         case 0:   // REG ADD
@@ -380,7 +377,7 @@ namespace PCL6115_EV2
                             PCL_REG_D[NextTagNumber, 3] = 0; //PRUR 台形加速時間
                             PCL_REG_D[NextTagNumber, 4] = 0; //PRDR 台形減速時間
                             PCL_REG_D[NextTagNumber, 5] = c_prmg; //PRMG パルス出力数（周期)
-                            PCL_REG_D[NextTagNumber, 6] = (byte)(0); //PRDP 加減速プロファイル 0本
+                            PCL_REG_D[NextTagNumber, 6] = 0; //PRDP 加減速プロファイル 0本
                             PCL_REG_D[NextTagNumber, 7] = c_prmd; //PRMD パルスパターンの種類
 
                             PCL_REG_D[NextTagNumber, 14] = c_comm; // REG14 ソフト指令
@@ -874,7 +871,7 @@ namespace PCL6115_EV2
             // The text is drawn straight onto the chosen resource or list image. That same image
             // object then becomes the cell value.
             Graphics g = Graphics.FromImage(Tmen);
-            g.DrawString(str, d_font, Pcolor, (float)X, (float)Y);
+            g.DrawString(str, d_font, Pcolor, X, Y);
             (FlowChart[cell, RowIndexWork].Value as Image)?.Dispose();
             FlowChart[cell, RowIndexWork].Value = Tmen;
             g.Dispose();
@@ -904,8 +901,8 @@ namespace PCL6115_EV2
                     break;
             }
             Graphics g = Graphics.FromImage(Tmen);
-            g.DrawString(st1, d_font, Pcolor, (float)X, (float)Y1);
-            g.DrawString(st2, d_font, Pcolor, (float)X, (float)Y2);
+            g.DrawString(st1, d_font, Pcolor, X, Y1);
+            g.DrawString(st2, d_font, Pcolor, X, Y2);
             (FlowChart[cell, RowIndexWork].Value as Image)?.Dispose();
             FlowChart[cell, RowIndexWork].Value = Tmen;
             g.Dispose();
@@ -928,8 +925,8 @@ namespace PCL6115_EV2
                 str2 = " (" + REG[regno].ToString() + ")";
             }
             Graphics g = Graphics.FromImage(Tmen);
-            g.DrawString(str, d_font, Pcolor, (float)X, (float)Y1);
-            g.DrawString(str2, d_font, Pcolor, (float)X, (float)Y2);
+            g.DrawString(str, d_font, Pcolor, X, Y1);
+            g.DrawString(str2, d_font, Pcolor, X, Y2);
             (FlowChart[cell, RowIndexWork].Value as Image)?.Dispose();
             FlowChart[cell, RowIndexWork].Value = Tmen;
             g.Dispose();

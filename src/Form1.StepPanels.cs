@@ -832,7 +832,7 @@ namespace PCL6115_EV2 {
         }
 
         private void PopMenu_past_Click(object sender, EventArgs e) {
-            int pst, mpf;
+            int pst;
             if (SelRow > 0) {
                 PaintCell(SelRow, Color.White);
                 SelRow = -1;
