@@ -115,9 +115,9 @@ namespace PCL6115_EV2
                     {
                         lv_Message.Items.Add("  PRMV = 0x" + PCL_REG_D[i, PRMV].ToString("X8") + "; PRFL = 0x" + PCL_REG_D[i, PRFL].ToString("X4") + ";     PRFH = 0x" + PCL_REG_D[i, PRFH].ToString("X4") + ";");
                         lv_Message.Items.Add("  PRUR = 0x" + PCL_REG_D[i, PRUR].ToString("X4") + ";     PRDR = 0x" + PCL_REG_D[i, PRDR].ToString("X4") + ";     PRMG = 0x" + PCL_REG_D[i, PRMG].ToString("X4") + ";");
-                        // Index 14 holds the command byte that the generated code sends with
+                        // START holds the command byte that the generated code sends with
                         // Write_COM.
-                        lv_Message.Items.Add("  PRDP = 0x" + PCL_REG_D[i, PRDP].ToString("X8") + "; PRMD = 0x" + PCL_REG_D[i, PRMD].ToString("X8") + "; COMM = 0x" + PCL_REG_D[i, 14].ToString("X2") + ";");
+                        lv_Message.Items.Add("  PRDP = 0x" + PCL_REG_D[i, PRDP].ToString("X8") + "; PRMD = 0x" + PCL_REG_D[i, PRMD].ToString("X8") + "; COMM = 0x" + PCL_REG_D[i, START].ToString("X2") + ";");
                     }
                 }
             }

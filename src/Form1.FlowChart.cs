@@ -324,7 +324,7 @@ namespace PCL6115_EV2
                     FlowChart.Rows.Insert(row + 1);
                     FlowChart.Rows.Insert(row + 1);
                     FlowChart.Rows[row + 1].Height = FlowH;
-                    FlowChart.Rows[row + 2].Height = 14;
+                    FlowChart.Rows[row + 2].Height = SeparationH;
 
 
                     // NextTagNumber is the free slot that was reserved. Its arrays are cleared
@@ -353,7 +353,7 @@ namespace PCL6115_EV2
                             ToolSel[NextTagNumber] = 1;
                             // The JUMP command word is 512 plus the condition index. JumpTextDraw
                             // subtracts 512, so this is condition 0, "Branch".
-                            COMM[NextTagNumber, 0] = (ushort)(512 + 0);
+                            COMM[NextTagNumber, 0] = 512 + 0;
                             rimg = 1; // 赤JMP
                             break;
 
@@ -361,23 +361,23 @@ namespace PCL6115_EV2
                             block = 2;
                             mode = 2;  //ST
                             ToolSel[NextTagNumber] = 3;
-                            COMM[NextTagNumber, 0] = (ushort)(0);
+                            COMM[NextTagNumber, 0] = 0;
                             // The editable settings (PCL_SET_D) and the register image sent to the
                             // board (PCL_REG_D) start with the same first three values. The ramp
                             // registers stay 0 until CulcRegs recomputes them.
-                            PCL_SET_D[NextTagNumber, 0] = 2304;   //初速
-                            PCL_SET_D[NextTagNumber, 1] = 400;
-                            PCL_SET_D[NextTagNumber, 2] = 1500;
-                            PCL_SET_D[NextTagNumber, 3] = 200;   // 台形時間
-                            PCL_SET_D[NextTagNumber, 4] = 200;   // 台形時間
+                            PCL_SET_D[NextTagNumber, 0] = c_pulse;   //初速
+                            PCL_SET_D[NextTagNumber, 1] = c_StartSpeed;
+                            PCL_SET_D[NextTagNumber, 2] = c_TopSpeed;
+                            PCL_SET_D[NextTagNumber, 3] = c_UpSec;   // 台形時間
+                            PCL_SET_D[NextTagNumber, 4] = c_DownSec;   // 台形時間
 
-                            PCL_REG_D[NextTagNumber, 0] = 2304; //PRMV 初速パルス周期
-                            PCL_REG_D[NextTagNumber, 1] = 400; //PRFL 終速パルス周期（下位）
-                            PCL_REG_D[NextTagNumber, 2] = 1500; //PRFH 終速パルス周期（上位）
-                            PCL_REG_D[NextTagNumber, 3] = 0; //PRUR 台形加速時間
-                            PCL_REG_D[NextTagNumber, 4] = 0; //PRDR 台形減速時間
+                            PCL_REG_D[NextTagNumber, 0] = c_prmv; //PRMV 初速パルス周期
+                            PCL_REG_D[NextTagNumber, 1] = c_prfl; //PRFL 終速パルス周期（下位）
+                            PCL_REG_D[NextTagNumber, 2] = c_prfh; //PRFH 終速パルス周期（上位）
+                            PCL_REG_D[NextTagNumber, 3] = c_prur; //PRUR 台形加速時間
+                            PCL_REG_D[NextTagNumber, 4] = c_prdr; //PRDR 台形減速時間
                             PCL_REG_D[NextTagNumber, 5] = c_prmg; //PRMG パルス出力数（周期)
-                            PCL_REG_D[NextTagNumber, 6] = 0; //PRDP 加減速プロファイル 0本
+                            PCL_REG_D[NextTagNumber, 6] = c_prdp; //PRDP 加減速プロファイル 0本
                             PCL_REG_D[NextTagNumber, 7] = c_prmd; //PRMD パルスパターンの種類
 
                             PCL_REG_D[NextTagNumber, 14] = c_comm; // REG14 ソフト指令
@@ -391,14 +391,14 @@ namespace PCL6115_EV2
                             // The WAIT command word is 768 plus the selection index, so 768 is
                             // selection 0, and COMM[,1] = 100 matches the "WAIT 100ms" label drawn
                             // below.
-                            COMM[NextTagNumber, 0] = (ushort)(768);
-                            COMM[NextTagNumber, 1] = (ushort)(100);
+                            COMM[NextTagNumber, 0] = 768;
+                            COMM[NextTagNumber, 1] = 100;
                             break;
                             
                         case 4:
                             block = 0;
                             mode = 2;  //ST
-                            COMM[NextTagNumber, 0] = (ushort)(1024);
+                            COMM[NextTagNumber, 0] = 1024;
                             ToolSel[NextTagNumber] = 4;
                             break;
                             
@@ -504,7 +504,7 @@ namespace PCL6115_EV2
                             FlowChart.Rows.Insert(row2 + 1);
                             FlowChart.Rows.Insert(row2 + 1);
                             FlowChart.Rows[row2 + 1].Height = FlowH;
-                            FlowChart.Rows[row2 + 2].Height = 14;
+                            FlowChart.Rows[row2 + 2].Height = SeparationH;
 
                             // Tags are written here as strings, and every reader goes through
                             // Convert.ToInt32, so both forms work.

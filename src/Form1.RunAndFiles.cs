@@ -879,7 +879,7 @@ namespace PCL6115_EV2
 					FlowChart.Rows.Insert( plus_i+2 );
 					FlowChart.Rows.Insert( plus_i+2 );
 					FlowChart.Rows[plus_i+2].Height = FlowH;
-					FlowChart.Rows[plus_i+3].Height = 14;
+					FlowChart.Rows[plus_i+3].Height = SeparationH;
 					UseTagNumber[i] = true;
 					FlowChart[0,plus_i+2].Tag = i;
 					FlowChart[0,plus_i+3].Tag = -1;

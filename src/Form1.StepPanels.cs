@@ -848,7 +848,7 @@ namespace PCL6115_EV2 {
             FlowChart.Rows.Insert(pst + 1, new object[] { });
             FlowChart.Rows.Insert(pst + 1, new object[] { });
             FlowChart.Rows[pst + 1].Height = FlowH;
-            FlowChart.Rows[pst + 2].Height = 14;
+            FlowChart.Rows[pst + 2].Height = SeparationH;
             RowIndexWork = PasteIndex + 1;
             FlowChart[0, RowIndexWork].Tag = NextTagNumber.ToString();
             FlowChart[0, RowIndexWork + 1].Tag = "-1";
