@@ -43,7 +43,7 @@ namespace PCL6115_EV2
 							{
 							case 0:
 							{
-								for (int i = 0; i < MAX_LNG; i++)
+								for (int i = 0; i < 20; i++)
 								{
 									if (LType == 0)
 									{

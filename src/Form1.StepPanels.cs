@@ -92,7 +92,7 @@ namespace PCL6115_EV2 {
                 break;
             case 3:
                 str = "General-PORT = " + COMM[SelTag, 2].ToString("X4") + " h";
-                width = FlowH;
+                width = 40;
                 break;
             case 4:
                 str = "Shared-PORT = " + COMM[SelTag, 2].ToString("X4") + " h";

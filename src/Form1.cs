@@ -616,7 +616,7 @@ namespace PCL6115_EV2
             bt_exit.BackColor = Color.FromArgb(255, 255, 192);
 
             dg_cur.Top = p_tool_bar.Height + rg_ini_size;
-            dg_cur.Width = p_tool.Width - MarkerH;
+            dg_cur.Width = p_tool.Width - 30;
             dg_cur.Left = rg_ini_size;
             dg_cur.Height = 122;
             dg_cur.Columns[1].Width = dg_cur.Width - CurH - 2;
